@@ -1,0 +1,796 @@
+/*
+ * Builds the source file tree and the output folder layout for a batch run on a Windows Forms
+ * wizard form. FillTree runs on a background thread and lists either a chosen folder or the files
+ * picked in the open dialog. For a folder it recurses through ReadFolderStructure and keeps only
+ * folders that hold files with one of the known suffixes. It adds every node on the UI thread
+ * through Control.Invoke of Add1, which hands the new node back in the shared field
+ * c94f3d921ad5daba60381db7268008c12. SortTreenodes then sorts and selects the tree on the UI
+ * thread and clears the flag that Cancel sets. BuildMigratorVersionInfo walks srcMboxFiles,
+ * recreates each file's relative folder path under the output folder, hands every file to the
+ * five-argument ReadFolderStructure, then reports the outcome and opens the output folder.
+ */
+#define TRIAL
+#define lite 
+
+#region NameSpaces
+using System;
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+using SautinSoft;
+using Aspose.Diagram;
+using System.Diagnostics;
+using System.IO;
+using System.Collections.Generic;
+#endregion
+namespace DOCXMigrator
+{
+	public partial class MainWindow : System.Windows.Forms.Form
+	{		
+		/// <summary>
+		/// Runs over srcMboxFiles in order. For each file it derives the source base, mirrors the
+		/// file's folder path under the output folder text, and passes both to the five-argument
+		/// ReadFolderStructure. Per-file errors are swallowed, so one bad path skips only that
+		/// file. An error outside the loop shows its message in a plain message box.
+		/// </summary>
+		private void BuildMigratorVersionInfo()
+		{
+			try
+			{
+				// When cc22c02051fcb123a2c630565cc05b1fd is 1 or 2, a PdfFocus instance is created
+				// and given its Serial from the formatted Strings.code01. Any failure there is
+				// ignored and the run continues.
+				if (cc22c02051fcb123a2c630565cc05b1fd ==1 || cc22c02051fcb123a2c630565cc05b1fd ==2)
+				{					
+					try
+					{
+						c20c66ebac5fbf22e7ba4eab6c6b2d942 = new PdfFocus();
+						c20c66ebac5fbf22e7ba4eab6c6b2d942.Serial=Helper.FormatStr(Strings.code01) ;
+					}
+					catch
+					{}
+				}
+				// baseCount is the length of the source base prefix; the relative path later
+				// starts at baseCount+1, just past the separator that follows the base.
+				int baseCount = strSourceDirectory.Length;
+				string prevDir=string.Empty;
+				string destCDir;
+				int cL=0;
+				for(int i=0;i<srcMboxFiles.Count;i++)
+				{
+					try
+					{
+						// Checked once per file, so setting c9b82be276c8876636422a990eb3db249
+						// stops the run before the next file; the same flag later picks the
+						// closing message.
+						if(c9b82be276c8876636422a990eb3db249)
+						{
+							break;
+						}
+						try
+						{
+							// With an empty ca795b2ff383931f34e83280d26e353dd the source base is
+							// re-derived from each file. It is the text before the first
+							// Strings.pipe separator found at index 3 or later, or else just the
+							// first three characters. baseCount follows the new base.
+							if(ca795b2ff383931f34e83280d26e353dd.Length==0)
+							{
+								int index=srcMboxFiles[i].ToString().IndexOf(Helper.FormatStr(Strings.pipe),3);
+								if(index!=-1)
+								{
+									string SrcStr=srcMboxFiles[i].ToString().Substring(0,index);
+									strSourceDirectory=SrcStr;
+									baseCount=strSourceDirectory.Length;
+								}
+								else
+								{
+									strSourceDirectory=srcMboxFiles[i].ToString().Substring(0,3);
+									baseCount=strSourceDirectory.Length;
+								}
+							}
+						}
+						catch{}
+
+						string fileName = String.Empty;
+						// fileName becomes the name without its folder and, after the dot search
+						// below, without its last extension; c4885a886a4ff24ebc8d6084a499263d0
+						// receives the parent folder text.
+						int iLastIndex = srcMboxFiles[i].ToString().LastIndexOf('\\');						
+						if(iLastIndex!=-1)
+						{
+							fileName=srcMboxFiles[i].ToString().Substring(iLastIndex+1);																					
+							c4885a886a4ff24ebc8d6084a499263d0=srcMboxFiles[i].ToString().Substring(0,iLastIndex);
+							string parentName=c4885a886a4ff24ebc8d6084a499263d0;
+							// Parent text over 40 characters keeps only its last 40, prefixed with
+							// Strings.code02; for a 55-character parent the first 15 characters
+							// are removed.
+							if(parentName.Length>40)
+							{
+								
+								parentName=parentName.Remove(0,parentName.Length-40);
+								parentName=Strings.code02 +parentName;
+							}
+							c4885a886a4ff24ebc8d6084a499263d0=parentName;
+							
+							iLastIndex=fileName.ToString().LastIndexOf('.');						
+							if(iLastIndex!=-1)
+								fileName=fileName.ToString().Substring(0,iLastIndex);
+						}
+						string destDir=String.Empty;
+						string baseDir=String.Empty;
+						// The destination root is the output folder text, the Strings.pipe
+						// separator and the last segment of the source base, so a base of
+						// C:\Data\In ends the root in In. A base without a backslash uses the
+						// output folder itself. Errors creating the root are ignored.
+						iLastIndex = strSourceDirectory.ToString().LastIndexOf('\\');
+						if(iLastIndex!=-1)
+						{
+							baseDir=strSourceDirectory.ToString().Substring(iLastIndex+1);	
+							destDir=baseDir;
+							try
+							{
+								destDir=c63a30a9ff39b649de0c82c13cbc5b6b8.Text+Helper.FormatStr(Strings.pipe)+destDir;
+								if(!Directory.Exists(destDir))
+								{			
+									DirectoryInfo createDest = Directory.CreateDirectory(destDir);
+								}
+							}
+							catch
+							{}
+							
+						}
+						else
+						{
+							destDir=c63a30a9ff39b649de0c82c13cbc5b6b8.Text;
+						}
+						
+						string srcPath;
+						// srcPath is the file path relative to the base. For base C:\Data\In
+						// (length 10) and file C:\Data\In\A\B\x.vsd, srcPath is A\B\x.vsd. The
+						// loop then appends A and B to destDir, creating each missing level, and
+						// stops at x.vsd, which has no backslash. A path shorter than baseCount+1
+						// characters throws here and is skipped.
+						srcPath=srcMboxFiles[i].ToString().Substring(baseCount+1);
+						iLastIndex = strSourceDirectory.ToString().LastIndexOf('\\');
+						if(iLastIndex!=-1)
+						{
+							
+							while(iLastIndex!=-1)
+							{
+								iLastIndex=srcPath.IndexOf('\\');
+								if(iLastIndex!=-1)
+								{							
+									destCDir=srcPath.Substring(0,iLastIndex);							
+									if(!Directory.Exists(destDir+Helper.FormatStr(Strings.pipe)+destCDir))
+									{			
+										destDir=destDir+Helper.FormatStr(Strings.pipe)+destCDir;
+										DirectoryInfo createDest = Directory.CreateDirectory(destDir);
+									}
+									else
+										destDir=destDir+Helper.FormatStr(Strings.pipe)+destCDir;																
+									srcPath=srcPath.Remove(0,iLastIndex+1);
+								}
+								else
+								{
+									break;
+								}
+							}
+						}
+
+						// cL counts files within the same parent folder: for files in D1, D1, D2
+						// it becomes 1, 2, 1. The first file (empty prevDir) and each repeat
+						// increment it, and a folder change resets it to 1. A path without a
+						// backslash uses the loop index instead.
+						string currDir=String.Empty;										
+						int currIndex = srcMboxFiles[i].ToString().LastIndexOf('\\');	
+						if(currIndex!=-1)
+						{							
+							currDir=srcMboxFiles[i].ToString().Substring(0,currIndex);
+							if(currDir==prevDir || prevDir.Length==0)
+								cL=cL+1;
+							else
+								cL=1;
+							prevDir=currDir;							
+						}
+						else
+							cL=i;
+						
+						// Hands the counter, the mode in cc22c02051fcb123a2c630565cc05b1fd, the
+						// mirrored destination folder and the full source path to the
+						// five-argument ReadFolderStructure.
+						ReadFolderStructure(cL,cc22c02051fcb123a2c630565cc05b1fd,destDir,srcMboxFiles[i].ToString(), "");
+					}		
+					catch
+					{}
+				}
+
+				// The summary depends on whether c9b82be276c8876636422a990eb3db249 stopped the
+				// run, and always ends with the trimmed output folder. It is shown after
+				// DisplayWindows, followed by an extra notice when
+				// cf69a273b9202c784fc43149a158f16d4 is set.
+				String Msg;
+				if (c9b82be276c8876636422a990eb3db249)
+					Msg=Strings.code03;
+				else 
+					Msg=Strings.code04;
+					
+				Msg=Msg+Strings.code05+c63a30a9ff39b649de0c82c13cbc5b6b8.Text.Trim() ;
+				string strDestDirLoc=c63a30a9ff39b649de0c82c13cbc5b6b8.Text;
+				DisplayWindows();
+				DialogResult dr=TopMostMessageBox.Show(Msg, ca8ed4dffc7b1f82f4d95d2e9c5881d92);
+				if(cf69a273b9202c784fc43149a158f16d4)
+				{
+					Msg=Strings.code06;
+					TopMostMessageBox.Show(Msg,ca8ed4dffc7b1f82f4d95d2e9c5881d92);
+				}	
+						// Strings.code07 is started with the output folder as its argument, only
+						// when that folder exists.
+						if (System.IO.Directory.Exists(strDestDirLoc)==true)
+						{
+							Process.Start(Strings.code07,strDestDirLoc );
+						}
+			}
+			catch(Exception ex)
+			{
+				DialogResult dr=MessageBox.Show(ex.Message);
+			}
+		}
+
+		/// <summary>
+		/// Returns the text before the last Strings.pipe separator, so a, b and c joined by that
+		/// separator give a and b joined by it; text without the separator comes back unchanged.
+		/// </summary>
+		private string TrimStart(string stringToTrim)
+		{
+			string strRetValue;
+			int iLastIndex = stringToTrim.LastIndexOf(Helper.FormatStr(Strings.pipe));				
+
+			if(iLastIndex!=-1)
+			{
+				strRetValue=stringToTrim.Substring(0,iLastIndex);
+			}
+			else
+				strRetValue=stringToTrim;
+			return strRetValue;
+		}
+
+		private void MenuItem3_Click(object sender, System.EventArgs e)
+		{
+		}
+
+		private void ClearButton_Click(object sender, System.EventArgs e)
+		{
+		}
+
+		/// <summary>
+		/// Closing while the thread in c22f2802d27fcd62e301b5ec602dd9ec5 is alive is refused. The
+		/// thread is held with Suspend while the warning is shown, resumed afterwards, and the
+		/// close cancelled.
+		/// </summary>
+		private void MainWindow_Closing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+		{		
+			string confirmMessage;
+			MessageBoxButtons messageButtons;
+
+			try
+			{
+				try
+				{								
+					if(c22f2802d27fcd62e301b5ec602dd9ec5!=null)
+					{										
+						if(c22f2802d27fcd62e301b5ec602dd9ec5.IsAlive)
+						{						
+							if(c22f2802d27fcd62e301b5ec602dd9ec5!=null)
+								c22f2802d27fcd62e301b5ec602dd9ec5.Suspend();
+							confirmMessage=Strings.code08;
+				
+							messageButtons=MessageBoxButtons.OK;
+
+							DialogResult dResult=MessageBox.Show(confirmMessage.ToString(),ca8ed4dffc7b1f82f4d95d2e9c5881d92,
+								messageButtons,MessageBoxIcon.Exclamation);		
+
+							if(c22f2802d27fcd62e301b5ec602dd9ec5!=null)
+								c22f2802d27fcd62e301b5ec602dd9ec5.Resume();
+	
+							e.Cancel=true;
+							return;
+						}
+					}
+				}
+				catch
+				{
+				}
+				// With no live thread, or if checking it threw, the user is asked Yes/No. Yes
+				// kills the current process at once rather than letting the close proceed, and No
+				// cancels the close.
+				confirmMessage=Strings.code09;
+				
+				messageButtons=MessageBoxButtons.YesNo;
+
+			
+				DialogResult dResult1=MessageBox.Show(confirmMessage.ToString(),ca8ed4dffc7b1f82f4d95d2e9c5881d92,
+					messageButtons,MessageBoxIcon.Question);		
+
+				if(dResult1==DialogResult.Yes)
+				{
+					Process.GetCurrentProcess().Kill();
+				}
+				else
+					e.Cancel=true;
+			}
+			catch
+			{
+			}
+		}
+
+		private void MainWindow_Load(object sender, System.EventArgs e)
+		{
+		}
+		
+		private void chkusesamepath_CheckedChanged(object sender, System.EventArgs e)
+		{
+			// Runs only while the check box cfb73e097c6412e36c1677670e048f86d is visible.
+			if (cfb73e097c6412e36c1677670e048f86d.Visible ==true)
+			{
+				// Checked puts the output beside the source: the part of strSourceDirectory before
+				// its last backslash, so C:\Data\In gives C:\Data. It also disables
+				// cec5491ac6c083de98d67d5e8ecabe84e.
+				if(cfb73e097c6412e36c1677670e048f86d.Checked)
+				{	
+					int index=strSourceDirectory.ToString().LastIndexOf('\\');
+					if(index!=-1)
+					{
+						c63a30a9ff39b649de0c82c13cbc5b6b8.Text=strSourceDirectory.Substring(0,index);
+					}
+					else
+						c63a30a9ff39b649de0c82c13cbc5b6b8.Text=strSourceDirectory;
+					c0c3c675208fd0451d6bd924d7f175cf7=Strings.code10;
+					cec5491ac6c083de98d67d5e8ecabe84e.Enabled=false;
+				}
+				else
+				{
+					// Unchecked proposes a Desktop path ending in Strings.code12 and the current
+					// time formatted by Strings.code11, so the name changes with the time, and
+					// re-enables cec5491ac6c083de98d67d5e8ecabe84e.
+					string dt=DateTime.Now.ToString(Strings.code11);
+					String desktopLoc= Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+					desktopLoc=desktopLoc+Strings.code12+dt;
+					c63a30a9ff39b649de0c82c13cbc5b6b8.Text=desktopLoc;
+					c0c3c675208fd0451d6bd924d7f175cf7=Strings.code10;
+					cec5491ac6c083de98d67d5e8ecabe84e.Enabled=true;
+				}
+			}
+		}
+
+		private void ReadLog_Click(object sender, System.EventArgs e)
+		{
+			try
+			{									
+				// Strings.code07 is started only if a file by that name exists, with
+				// c83852909befa7ead3410ae497bcf2179 as its argument. WaitForExit blocks the UI
+				// thread until that process ends, and any error is ignored.
+				if(File.Exists(Strings.code07 ))
+				{					
+					Process process=Process.Start(Strings.code07, c83852909befa7ead3410ae497bcf2179);
+					process.WaitForExit();
+
+					bool isWindows = c754d7771cbf271f9d4176bd40d380019();
+					bool GetFileType = c11255beeb69c53cd818dfc5da755274c();
+				}
+			}
+			catch{}
+		}
+		
+		private void linkLabel2_LinkClicked(object sender, System.EventArgs e)
+		{
+			// With the .NET Framework default of UseShellExecute, Strings.code13 is opened through
+			// the shell, so it need not be an executable.
+			Process.Start(new ProcessStartInfo(Strings.code13) );
+		}
+		
+		private void browseFile_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				// Any result but Cancel sets c5a8cc0b630ca2942f79bbcca09465292, which switches
+				// FillTree to file-list mode, and shows the folder of the first chosen file in
+				// ca6cc05967f1c859555796109083f9eed. An exception hides
+				// c4d943a0b8c49636d6d05e992fdbffddb.
+				DialogResult openFileDialogBrowseResult=c763e5ac5bdadf95e4dd811dd1a09c178.ShowDialog();
+				if(openFileDialogBrowseResult!=DialogResult.Cancel)
+				{						
+					c5a8cc0b630ca2942f79bbcca09465292=true;					
+					System.String[] fileNames = c763e5ac5bdadf95e4dd811dd1a09c178.FileNames;					
+					System.Int32 size = fileNames.GetLength(0);					
+					if (size>0)
+					{	
+						int index;
+						index=fileNames[0].ToString().LastIndexOf('\\');						
+						if(index!=-1)
+						{
+							string path=fileNames[0].ToString().Substring(0,index);								
+							ca6cc05967f1c859555796109083f9eed.Text=path;
+						}
+					}					
+				}		
+			}
+			catch
+			{
+				c4d943a0b8c49636d6d05e992fdbffddb.Visible=false;
+			}			
+		}
+
+		// Member function
+        public void Add1(TreeNode treeNodes,string strSource,Int32 iImage,Int32 yImage)
+		{			
+			// Runs on the UI thread through Control.Invoke and shows the node text plus
+			// Strings.exclaim in c5775c15675ce87ed4d7d435ff7d48bd9. It leaves the new node in
+			// c94f3d921ad5daba60381db7268008c12, which callers read right after Invoke returns, so
+			// adds must not overlap.
+			c5775c15675ce87ed4d7d435ff7d48bd9.Text=strSource+ Strings.exclaim;
+            // On an empty tree the node becomes the selected, focused root and treeNodes is
+            // ignored, which is why FillTree passes null for the machine-name node. Once a node
+            // exists, treeNodes must be a real parent. Key and text are both strSource; the calls
+            // here use image 0 for the machine, 2 for folders and 23 for files.
+            if(c8aea27ae26a7a608795baece384d2c88.Nodes.Count==0)
+            {
+                c94f3d921ad5daba60381db7268008c12=c8aea27ae26a7a608795baece384d2c88.Nodes.Add(strSource,strSource,iImage,yImage);		
+                c8aea27ae26a7a608795baece384d2c88.SelectedNode=c8aea27ae26a7a608795baece384d2c88.Nodes[0];
+                c8aea27ae26a7a608795baece384d2c88.Focus();  
+
+            }
+            else
+            {                  
+                c94f3d921ad5daba60381db7268008c12=treeNodes.Nodes.Add(strSource,strSource,iImage,yImage);		
+            }
+			c8aea27ae26a7a608795baece384d2c88.ExpandAll();			            
+		}
+		/// <summary>
+		/// Delegate matching Add1, so worker code can call it through Control.Invoke on the tree.
+		/// </summary>
+		public delegate void Add(TreeNode treeNodes, string strSource, Int32 iImage, Int32 yImage);
+		/// <summary>
+		/// Parameterless delegate that SortTreenodes uses to re-invoke itself on the UI thread.
+		/// </summary>
+		public delegate void _FillTree();
+        /// <summary>
+        /// Adds under treeNodes the files directly in strPath whose names end with one of the
+        /// thirteen Strings suffixes. It then adds each subfolder holding such a file anywhere
+        /// below it and recurses into that folder with its new node, so folders without a match are
+        /// left out. Every loop polls cc3417b41736f2cbcad2a3ba3a5d531d8, so Cancel stops the walk.
+        /// An error in one subfolder skips only that folder, while an error listing strPath ends
+        /// this level.
+        /// </summary>
+        void ReadFolderStructure(String strPath, TreeNode treeNodes)
+        {
+            try
+            {
+
+                string fileName = string.Empty;
+                string[] strDestinationFiles = Directory.GetFiles(strPath, Strings.star, SearchOption.TopDirectoryOnly);
+
+                for (int i = 0; i < strDestinationFiles.Length; i++)
+                {
+                    if (cc3417b41736f2cbcad2a3ba3a5d531d8)
+                    {
+
+                        break;
+                    }
+                    fileName = strDestinationFiles[i];
+
+                    // Names are lowercased before EndsWith, so a suffix in Strings matches only if
+                    // it is itself lower case.
+                    if (fileName.ToLower().EndsWith(Strings.one) || fileName.ToLower().EndsWith(Strings.two) ||
+
+                          fileName.ToLower().EndsWith(Strings.three) || fileName.ToLower().EndsWith(Strings.four) ||
+
+                              fileName.ToLower().EndsWith(Strings.five) || fileName.ToLower().EndsWith(Strings.six) ||
+
+                              fileName.ToLower().EndsWith(Strings.seven) || fileName.ToLower().EndsWith(Strings.eight) ||
+
+                              fileName.ToLower().EndsWith(Strings.nine) || fileName.ToLower().EndsWith(Strings.ten) ||
+
+                              fileName.ToLower().EndsWith(Strings.eleven) || fileName.ToLower().EndsWith(Strings.twelve) ||
+
+                              fileName.ToLower().EndsWith(Strings.thirteen))
+                    {
+                        string destFName = string.Empty;
+                        int index = fileName.ToString().LastIndexOf('\\');
+                        if (index != -1)
+                        {
+                            destFName = fileName.ToString().Substring(index + 1);
+                        }
+
+
+                        // Invoke blocks until Add1 has added the file node on the UI thread.
+                        object objNewInvoke = c8aea27ae26a7a608795baece384d2c88.Invoke(new Add(Add1), new object[] { treeNodes, destFName, 23, 23 });
+
+                        TreeNode trCurrent = c94f3d921ad5daba60381db7268008c12;
+                    }
+                }
+                fileName = string.Empty;
+                string[] strDestinationDirs = Directory.GetDirectories(strPath, Strings.starstar, SearchOption.TopDirectoryOnly);
+                for (int i = 0; i < strDestinationDirs.Length; i++)
+                {
+                    if (cc3417b41736f2cbcad2a3ba3a5d531d8)
+                    {
+                        break;
+                    }
+                    fileName = strDestinationDirs[i];
+
+                    string destFName = string.Empty;
+                    int index = fileName.ToString().LastIndexOf('\\');
+                    if (index != -1)
+                    {
+                        destFName = fileName.ToString().Substring(index + 1);
+                    }
+                    try
+                    {
+                        // The all-levels search is only a yes/no test that stops at the first
+                        // matching file. The folder is shown and entered only then, and the
+                        // recursive call lists its subtree again.
+                        string[] ChkstrDestinationFiles = Directory.GetFiles(fileName, Strings.star, SearchOption.AllDirectories);
+                        if (ChkstrDestinationFiles.Length != 0)
+                        {
+                            bool bVal = false;
+                            for (int j = 0; j < ChkstrDestinationFiles.Length; j++)
+                            {
+                                if (cc3417b41736f2cbcad2a3ba3a5d531d8)
+                                {
+                                    break;
+                                }
+                                string strFileName = ChkstrDestinationFiles[j];
+                                if (strFileName.ToLower().EndsWith(Strings.one) || strFileName.ToLower().EndsWith(Strings.two) ||
+
+                                        strFileName.ToLower().EndsWith(Strings.three) || strFileName.ToLower().EndsWith(Strings.four) ||
+
+                                            strFileName.ToLower().EndsWith(Strings.five) || strFileName.ToLower().EndsWith(Strings.six) ||
+
+                                            strFileName.ToLower().EndsWith(Strings.seven) || strFileName.ToLower().EndsWith(Strings.eight) ||
+
+                                            strFileName.ToLower().EndsWith(Strings.nine) || strFileName.ToLower().EndsWith(Strings.ten) ||
+
+                                            strFileName.ToLower().EndsWith(Strings.eleven) || strFileName.ToLower().EndsWith(Strings.twelve) ||
+
+                                            strFileName.ToLower().EndsWith(Strings.thirteen))
+                                {
+                                    bVal = true;
+                                    break;
+                                }
+                            }
+                            if (bVal)
+                            {
+                                object objNewInvoke = c8aea27ae26a7a608795baece384d2c88.Invoke(new Add(Add1), new object[] { treeNodes, destFName, 2, 2 });
+                                TreeNode trCurrent = c94f3d921ad5daba60381db7268008c12;
+                                ReadFolderStructure(fileName, trCurrent);
+                            }
+                        }
+                    }
+                    catch
+                    {
+
+                    }
+                }
+            }
+            catch
+            {
+            }
+        }
+        /// <summary>
+        /// Builds the source tree on the background thread in one of two modes chosen by
+        /// c5a8cc0b630ca2942f79bbcca09465292. Both modes start with the machine-name root and a
+        /// source-folder node below it, and both end in SortTreenodes. Any exception skips the sort
+        /// and leaves the partly built tree.
+        /// </summary>
+        public void FillTree()
+        {
+
+            try
+            {
+                // Folder mode: the tree is read from the path in
+                // ca6cc05967f1c859555796109083f9eed, while the folder node shows
+                // strSourceDirectory.
+                if (!c5a8cc0b630ca2942f79bbcca09465292)
+                {
+                    object objInvoke = c8aea27ae26a7a608795baece384d2c88.Invoke(new Add(Add1), new object[] { null, Environment.MachineName, 0, 0 });                                   
+                    
+                    TreeNode currNode = c94f3d921ad5daba60381db7268008c12;
+                    object objNewInvoke = c8aea27ae26a7a608795baece384d2c88.Invoke(new Add(Add1), new object[] { currNode, strSourceDirectory, 2, 2 });                    
+                    
+                    currNode = c94f3d921ad5daba60381db7268008c12;
+
+                    ReadFolderStructure(ca6cc05967f1c859555796109083f9eed.Text, currNode);          
+                                                 
+                    SortTreenodes();
+
+                }        
+                else
+                {                                                            
+                    // File mode: strSourceDirectory is reset to the folder of the first chosen
+                    // file, and every chosen file is listed flat under that one folder node.
+                    string fileName=String.Empty;
+                    System.String[] fileNames = c763e5ac5bdadf95e4dd811dd1a09c178.FileNames;					
+                    System.Int32 size = fileNames.GetLength(0);					
+                    if (size>0)
+                    {	
+                        string strTmpFname=string.Empty ;
+                        int index;
+                        index=fileNames[0].ToString().LastIndexOf('\\');						
+                        
+                        if(index!=-1)
+                        {
+                            strTmpFname=fileNames[0].ToString().Substring(0,index+1);
+                            strSourceDirectory=fileNames[0].ToString().Substring(0,index);
+                            object objInvoke = c8aea27ae26a7a608795baece384d2c88.Invoke(new Add(Add1), new object[] { null, Environment.MachineName, 0, 0 });
+
+                            TreeNode currNode = c94f3d921ad5daba60381db7268008c12;
+                            object objNewInvoke = c8aea27ae26a7a608795baece384d2c88.Invoke(new Add(Add1), new object[] { currNode, strSourceDirectory, 2, 2 });
+
+                            currNode = c94f3d921ad5daba60381db7268008c12;
+                            
+                            for(int i=0;i<size;i++)
+                            {
+                                fileName=fileNames[i];								
+
+                                string destFName=string.Empty;								
+
+                                index = fileName.ToString().LastIndexOf('\\');									
+                                if(index!=-1)
+                                {								
+                                    destFName = fileName.ToString().Substring(index+1);
+                                }
+                                // A name longer than five characters whose last five equal
+                                // Strings.mailmsg has that text removed; Replace removes every
+                                // occurrence, not only the ending. A name of exactly five
+                                // characters is kept whole.
+                                if(destFName.Length>5)
+                                {
+                                    string destFileExtn=destFName.Substring(destFName.Length-5,5);
+                                    if(destFileExtn==Strings.mailmsg)
+                                        destFName=destFName.Replace(Strings.mailmsg,"");
+                                }		
+                                object objNewInvoke1 = c8aea27ae26a7a608795baece384d2c88.Invoke(new Add(Add1), new object[] { currNode, destFName, 23, 23 });    
+
+                                
+                            }						
+                        }
+                        // The first chosen file becomes the dialog's FileName and is stored in
+                        // c3b8927aa5efcb2d4998dda127a57d3a8, which SortTreenodes then overwrites.
+                        c763e5ac5bdadf95e4dd811dd1a09c178.FileName = fileNames[0];
+                        c3b8927aa5efcb2d4998dda127a57d3a8=c763e5ac5bdadf95e4dd811dd1a09c178.FileName;
+                        SortTreenodes();	
+                    }
+                }       
+                
+            }
+            catch(System.Exception)
+            {					
+            }
+        }
+		/// <summary>
+		/// Works only on the UI thread; called from the worker it re-invokes itself synchronously
+		/// through _FillTree. It hides c6059a894869874ae6eb3cbeb8b78ced5 and
+		/// c4d943a0b8c49636d6d05e992fdbffddb and clears the cancel flag, so the next fill starts
+		/// uncancelled. After sorting it stores the root's FullPath in
+		/// c3b8927aa5efcb2d4998dda127a57d3a8, or strSourceDirectory when the tree is empty.
+		/// </summary>
+		private void SortTreenodes()
+		{
+			try
+			{
+				if(!c8aea27ae26a7a608795baece384d2c88.InvokeRequired)
+				{										
+
+					c6059a894869874ae6eb3cbeb8b78ced5.Visible=false;
+					cc3417b41736f2cbcad2a3ba3a5d531d8=false;
+					c4d943a0b8c49636d6d05e992fdbffddb.Visible=false;
+					c8aea27ae26a7a608795baece384d2c88.Sort();
+					if(c8aea27ae26a7a608795baece384d2c88.Nodes.Count>0)
+					{
+						c3b8927aa5efcb2d4998dda127a57d3a8=(c8aea27ae26a7a608795baece384d2c88.Nodes[0].FullPath);						
+						c8aea27ae26a7a608795baece384d2c88.ExpandAll(); 
+						c8aea27ae26a7a608795baece384d2c88.SelectedNode=c8aea27ae26a7a608795baece384d2c88.Nodes[0];
+						bool boolVal=c8aea27ae26a7a608795baece384d2c88.Focus(); 
+					}		
+					else
+					{
+						c3b8927aa5efcb2d4998dda127a57d3a8=(strSourceDirectory);														
+						c8aea27ae26a7a608795baece384d2c88.ExpandAll(); 
+						
+						bool boolVal=c8aea27ae26a7a608795baece384d2c88.Focus(); 
+					}
+					
+				}
+				else
+				{
+					_FillTree c = new _FillTree(SortTreenodes);
+					this.Invoke(c);
+				}			
+			}
+			catch{}
+		}
+		
+		/// <summary>
+		/// Sets cc3417b41736f2cbcad2a3ba3a5d531d8, which ReadFolderStructure polls; answering No
+		/// clears it, which also withdraws an earlier Yes not yet seen.
+		/// </summary>
+		private void Cancel(object sender, EventArgs e)
+		{
+			DialogResult result = MessageBox.Show(Strings.msg_cancel_Process, ca8ed4dffc7b1f82f4d95d2e9c5881d92, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+			if (result == DialogResult.Yes)
+				cc3417b41736f2cbcad2a3ba3a5d531d8 = true;
+			else
+				cc3417b41736f2cbcad2a3ba3a5d531d8= false;
+
+		}
+		
+		/// <summary>
+		/// BackgroundWorker DoWork handler; exceptions are swallowed, so the worker never completes
+		/// with an Error.
+		/// </summary>
+		private void FillTreeBackgroundThread(object sender, DoWorkEventArgs e)
+		{
+			try { FillTree(); } catch { }
+		}
+
+		/// <summary>
+		/// Adds c13effd63c995b6de13f55ecba99d71f1 as a top-level node, then expands the first top
+		/// node and its first child. These are the added node only on an empty tree, and a first
+		/// node without children throws.
+		/// </summary>
+		private void AddStructure()
+		{
+			int nodeIndex = c8aea27ae26a7a608795baece384d2c88.Nodes.Add(c13effd63c995b6de13f55ecba99d71f1);
+			c8aea27ae26a7a608795baece384d2c88.Nodes[0].Expand();
+
+			c8aea27ae26a7a608795baece384d2c88.Nodes[0].Nodes[0].Expand();
+		}
+
+		/// <summary>
+		/// MessageBox takes a top-most form as its owner, so the box is shown above other windows.
+		/// The shorter overloads default to an empty title and an OK button.
+		/// </summary>
+		public static class TopMostMessageBox
+		{
+			public static DialogResult Show(string message)
+			{
+				return Show(message, string.Empty, MessageBoxButtons.OK);
+			}
+			public static DialogResult Show(string message, string title)
+			{
+				return Show(message, title, MessageBoxButtons.OK);
+			}
+			public static DialogResult Show(string message, string title, MessageBoxButtons buttons)
+			{
+				Form topmostForm = new Form();
+				// Create a TopMost Form to act as the owner of the MessageBox
+				topmostForm.Size = new System.Drawing.Size(1, 1);
+				topmostForm.StartPosition = FormStartPosition.Manual;
+				// The 1x1 owner is placed from the virtual-screen bounds plus 10 pixels, using
+				// Bottom for X and Right for Y. It is disposed as soon as the box returns.
+				System.Drawing.Rectangle rect = SystemInformation.VirtualScreen;
+				topmostForm.Location = new System.Drawing.Point(rect.Bottom+10, rect.Right+10);
+				topmostForm.Show();
+				topmostForm.Focus();
+				topmostForm.BringToFront();
+				topmostForm.TopMost = true;
+				
+				DialogResult result = MessageBox.Show(topmostForm, message, title, buttons);
+				topmostForm.Dispose(); // Clean up the form.
+				return result;
+			}
+		}
+
+		/// <summary>
+		/// Delegate signatures for void methods taking nothing or one int, usable with
+		/// Control.Invoke like Add and _FillTree.
+		/// </summary>
+		private delegate void ScreenCallback(int iScreenNo);
+		private delegate void RefreshCallback();
+		private delegate void ResetCallback();
+		
+		private delegate void TotalCallback(int Total);
+		private delegate void CountCallback(int Total);
+		private delegate void SortCallback();
+	}
+}

@@ -1,0 +1,783 @@
+/*
+ * Event handlers for the converter's main window: picking a source folder, picking or defaulting
+ * an output path, filling a folder tree on demand, and showing status text and a progress bar. The
+ * source handler stores the chosen path in strSourceDirectory, which btn_Clear_Click later reads.
+ * The index kept in cc22c02051fcb123a2c630565cc05b1fd decides whether the destination is a folder
+ * or a single save file. FnVisRedraw, FnProgressBarUpdate and DisableControls can be called from a
+ * worker thread because they re-enter themselves on the UI thread through Invoke. SetLicense
+ * applies the Aspose.Diagram licence from a Base64 constant held in code.
+ */
+using ACV;
+using Aspose.Diagram;
+using Aspose.Diagram.Saving;
+using FolderSelect;
+using SautinSoft;
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+
+namespace DOCXMigrator
+{
+    public partial class MainWindow : Form
+    {
+        private void labelUpdateVisioHomeLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+        
+        }
+
+        private void labelSelectFolderLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+
+        }
+
+        private void labelCheckVisioInstallLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// Shows a folder picker owned by this window. On confirmation the chosen path goes into
+        /// ca6cc05967f1c859555796109083f9eed.Text and strSourceDirectory, and
+        /// c5a8cc0b630ca2942f79bbcca09465292 is reset to false. Cancelling changes nothing, so the
+        /// previous source stays in place.
+        /// </summary>
+        private void btn_SelectSource_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                var selectForm = new FolderSelectDialog();
+
+                if (selectForm.ShowDialog(this.Handle))
+                {
+                    ca6cc05967f1c859555796109083f9eed.Text = selectForm.FileName;
+
+                    c5a8cc0b630ca2942f79bbcca09465292 = false;
+                    // btn_Clear_Click reads this value to build a destination beside the source,
+                    // so it must hold the full folder path.
+                    strSourceDirectory = selectForm.FileName;
+                }
+
+
+            }
+            catch
+            {
+                // Any exception from the dialog hides c4d943a0b8c49636d6d05e992fdbffddb and leaves
+                // both the source text and strSourceDirectory as they were.
+                this.c4d943a0b8c49636d6d05e992fdbffddb.Visible = false;
+                return;
+            }
+        }
+
+        private void btn_SelectDestinationPath_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnRunConcatenate_Click(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Expands the node and all its descendants, then copies its check state to its direct
+        /// children. Setting Checked on a child raises AfterCheck again for that child, so the
+        /// state spreads level by level through the whole subtree. A leaf node is only expanded.
+        /// </summary>
+        private void treeView_AfterCheck(object sender, TreeViewEventArgs e)
+        {
+            e.Node.ExpandAll();
+            if (e.Node.Nodes.Count != 0)
+            {
+                if (e.Node.Checked)
+                {
+                    CheckAllChildNodes(e.Node);
+                }
+                else
+                {
+                    UncheckAllChildNodes(e.Node);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Sets each direct child's Checked to the parent's value. Deeper levels are reached
+        /// through the AfterCheck events that each assignment raises.
+        /// </summary>
+        private void CheckAllChildNodes(TreeNode parentNode)
+        {
+            foreach (TreeNode childNode in parentNode.Nodes)
+            {
+                childNode.Checked = parentNode.Checked;
+            }
+        }
+
+        /// <summary>
+        /// Also copies the parent's Checked value to each direct child. It is reached from the
+        /// unchecked branch, so the value is false there.
+        /// </summary>
+        private void UncheckAllChildNodes(TreeNode parentNode)
+        {
+            foreach (TreeNode childNode in parentNode.Nodes)
+            {
+                childNode.Checked = parentNode.Checked;
+            }
+        }
+
+        /// <summary>
+        /// Loads the folder tree lazily. An unexpanded folder node holds one placeholder child,
+        /// with text "DUMMY_NODE_TEXT" and a null Tag. On the first expand that placeholder is
+        /// replaced by one node per subfolder. Later expands find real children and skip the
+        /// reload.
+        /// </summary>
+        private void treeView_AfterExpand(object sender, TreeViewEventArgs e)
+        {
+            try
+            {
+                DirectoryInfo expandedDirectory;
+                if (e.Node.Text == "DESKTOP_NODE_TEXT")
+                {
+                    expandedDirectory = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+                }
+                else
+                {
+                    // A node whose Tag is null throws here. The outer catch then swallows the
+                    // error, and the node keeps whatever children it had.
+                    expandedDirectory = new DirectoryInfo(e.Node.Tag.ToString());
+                }
+
+                if (e.Node.Nodes.Count > 0)
+                {
+                    // Only the placeholder marks a node as unloaded. A real folder that happens to
+                    // have this name still has a non-null Tag, so it is not mistaken for the
+                    // placeholder.
+                    if (e.Node.Nodes[0].Text == "DUMMY_NODE_TEXT" && e.Node.Nodes[0].Tag == null)
+                    {
+                        // The children are cleared before the folder is listed. If listing throws,
+                        // for example on access denied, the node ends with no children and no
+                        // placeholder.
+                        e.Node.Nodes.Clear();
+                        // The listing uses the node's Tag rather than expandedDirectory. Every
+                        // expandable node, including the desktop node, must therefore carry its
+                        // full folder path in Tag.
+                        string[] subDirectories = Directory.GetDirectories(e.Node.Tag.ToString());
+                        foreach (string subDirectory in subDirectories)
+                        {
+                            DirectoryInfo subDirectoryInfo = new DirectoryInfo(subDirectory);
+                            // Each subfolder node uses image index 2 both normally and when
+                            // selected.
+                            TreeNode subNode = new TreeNode(subDirectoryInfo.Name, 2, 2);
+                            try
+                            {
+                                try
+                                {
+                                    subNode.Tag = subDirectory;
+                                    // GetDirectories is called here to test whether the subfolder
+                                    // can be read. A readable subfolder gets its own placeholder,
+                                    // so it shows an expand glyph and is loaded by this same
+                                    // handler when opened.
+                                    if (subDirectoryInfo.GetDirectories() != null)
+                                    {
+                                        subNode.Nodes.Add(null, "DUMMY_NODE_TEXT", 2, 2);
+                                    }
+                                }
+                                catch (UnauthorizedAccessException)
+                                {
+                                    // An unreadable subfolder gets no placeholder and therefore
+                                    // cannot be expanded. It is marked by a different selected
+                                    // image, index 1.
+                                    subNode.ImageIndex = 2;
+                                    subNode.SelectedImageIndex = 1;
+                                }
+                                catch (Exception)
+                                {
+                                }
+                            }
+                            finally
+                            {
+                                // The finally block adds every subfolder node to the tree, whether
+                                // it was readable or its probe threw.
+                                e.Node.Nodes.Add(subNode);
+                            }
+                        }
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+
+            // Widens c8aea27ae26a7a608795baece384d2c88 so the longest child name fits. The width
+            // starts at the current client width, so it can grow but never shrink. For example, a
+            // width of 200 and a child whose right edge is at 260 gives 260.
+            try
+            {
+                int maxWidth = c8aea27ae26a7a608795baece384d2c88.ClientSize.Width;
+                if (e.Node.Nodes != null)
+                {
+                    foreach (TreeNode childNode in e.Node.Nodes)
+                    {
+                        maxWidth = Math.Max(maxWidth, childNode.Bounds.Right);
+                    }
+                }
+                c8aea27ae26a7a608795baece384d2c88.ClientSize = new Size(maxWidth, c8aea27ae26a7a608795baece384d2c88.ClientSize.Height);
+            }
+            catch
+            {
+            }
+        }
+
+        private void treeView_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Root-level nodes (Level 0) have their checkbox hidden through HideCheckBox. Every node,
+        /// root or not, is still drawn by the default renderer.
+        /// </summary>
+        private void treeView_DrawNode(object sender, DrawTreeNodeEventArgs e)
+        {
+            if (e.Node.Level == 0)
+            {
+                e.Node.HideCheckBox();
+            }
+            e.DrawDefault = true;
+        }
+
+        private void MainWindow_Load(object sender, EventArgs e)
+        {
+        }
+
+        private void tb_Source_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void tb_Dest_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void lbl_Source_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void lbl_Dest_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void panel1_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void lbl_ProgressLabel_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void prg_Progress_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void panel2_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void groupBox1_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void panel3_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void panel4_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void panel5_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void pictureBox1_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void groupBox1_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void sfd_Dest_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+        }
+
+        private void label1_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void label2_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void label3_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void label4_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void label5_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tableLayoutPanel1_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void chkbx_DefaultPath_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void chkbx_CloneToSource_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void pictureBox2_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void label6_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void label7_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tb_Source_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tb_Dest_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void labelInternetLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            Process.Start(new ProcessStartInfo("The Internet"));
+        }
+
+        private void btnCancel_Click(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            Process p = Process.Start(new ProcessStartInfo("https://source.example/converter-wizard"));
+        }
+        private void btnLicense_Click(object sender, LinkLabelLinkClickedEventArgs e) {
+            Process.Start(new ProcessStartInfo("https://tools.example/converter/"));
+        }
+
+        private void label8_Click(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Resets the destination. The text box is cleared, cec5491ac6c083de98d67d5e8ecabe84e is
+        /// enabled, cfb73e097c6412e36c1677670e048f86d is unchecked, and the current output-format
+        /// index is copied into cc22c02051fcb123a2c630565cc05b1fd.
+        /// c45dfd8d924a06582054f45e4ea3e183a is hidden first and shown again only on the desktop
+        /// path when that index is 0.
+        /// </summary>
+        private void btn_Clear_Click(object sender, EventArgs e)
+        {
+            c63a30a9ff39b649de0c82c13cbc5b6b8.Text = "";
+            cec5491ac6c083de98d67d5e8ecabe84e.Enabled = true;
+            cfb73e097c6412e36c1677670e048f86d.Checked = false;
+            cc22c02051fcb123a2c630565cc05b1fd = ca712ee2add2d60acf0db9b6e4d24a513.SelectedIndex;
+
+            c45dfd8d924a06582054f45e4ea3e183a.Visible = false;
+            // When cfb73e097c6412e36c1677670e048f86d is checked, the destination becomes the
+            // source's parent folder: C:\Data\Diagrams gives C:\Data. A path with no backslash is
+            // used unchanged. This branch also disables cec5491ac6c083de98d67d5e8ecabe84e, so the
+            // destination cannot be edited.
+            if (cfb73e097c6412e36c1677670e048f86d.Checked == true)
+            {
+                // Calling ToString on a null strSourceDirectory throws a NullReferenceException.
+                // That happens here if no source has been chosen yet.
+                int lastIndex = strSourceDirectory.ToString().LastIndexOf('\\');
+                if (lastIndex != -1)
+                {
+                    c63a30a9ff39b649de0c82c13cbc5b6b8.Text = strSourceDirectory.Substring(0, lastIndex);
+                }
+                else
+                    c63a30a9ff39b649de0c82c13cbc5b6b8.Text = strSourceDirectory;
+
+                 c0c3c675208fd0451d6bd924d7f175cf7 = "";
+                cec5491ac6c083de98d67d5e8ecabe84e.Enabled = false;
+            }
+            else
+            {
+                string dirName = "";
+                string sFileName = "";
+
+                DateTime currentDateTime = new DateTime();
+                currentDateTime = DateTime.Now;
+                // The format gives day, month, four-digit year, then hours, minutes and seconds on
+                // a 24-hour clock. It always yields 14 digits with no separators, so the result is
+                // safe to use as a folder name and sorts within a day by time.
+                dirName = currentDateTime.ToString("ddMMyyyyHHmmss");
+
+
+                sFileName = Environment.GetFolderPath(Environment.SpecialFolder.Desktop); ;
+                sFileName = sFileName + @"\" + dirName;
+                
+
+                // Only the path is built here; the folder is not created.
+                // c0c3c675208fd0451d6bd924d7f175cf7 is set empty, as on every folder-type
+                // destination.
+                c63a30a9ff39b649de0c82c13cbc5b6b8.Text =  sFileName;
+                c0c3c675208fd0451d6bd924d7f175cf7 = "";
+                if (cc22c02051fcb123a2c630565cc05b1fd == 0)
+                {
+                    c45dfd8d924a06582054f45e4ea3e183a.Visible = true;
+                }
+
+            }
+        }
+
+        /// <summary>
+        /// Shows the progress bar and status label and sets the bar from a count. Off the UI
+        /// thread, the first block re-runs the whole method synchronously through this.Invoke.
+        /// </summary>
+        private void FnVisRedraw(int _progressBarValue)
+        {
+
+            try
+            {
+                if (this.c10f7f3be014117cb278ac963647725f2.InvokeRequired == false)
+                {
+
+                    c51d84759569364dceaf5f99c83b9de47.Visible = true;
+                    c098e2a433ab71b3100eac54afb38d71f.Visible = true;
+
+                    if (_progressBarValue > 0)
+                    {
+                        // Only positive values are written to the bar. A value outside the bar's
+                        // Minimum to Maximum range makes ProgressBar.Value throw, and the catch
+                        // swallows it, so the status text below is still updated.
+                        c098e2a433ab71b3100eac54afb38d71f.Value = _progressBarValue;
+                    }
+
+
+                }
+                else
+                {
+                    LogDelegate d = new LogDelegate(FnVisRedraw);
+                    object[] o = { _progressBarValue };
+                    object o1 = this.Invoke(d, o);
+                }
+
+            }
+            catch
+            {
+            }
+            // The second block chooses the status text. -1 means no files, and 0 means preparing.
+            // Any other value except -2 is shown as a converted count prefixed by
+            // c4885a886a4ff24ebc8d6084a499263d0; for example, 5 gives that prefix followed by " ->
+            // 5 file(s) converted." A value of -2 leaves the text unchanged.
+            try
+            {
+                if (this.c51d84759569364dceaf5f99c83b9de47.InvokeRequired)
+                {
+                    LogDelegate d = new LogDelegate(FnVisRedraw);
+                    object[] o = { _progressBarValue };
+                    object o1 = this.Invoke(d, o);
+                }
+                else if (_progressBarValue == -1)
+                {
+                    c51d84759569364dceaf5f99c83b9de47.Visible = true;
+                    c51d84759569364dceaf5f99c83b9de47.Text = "No files found under given source";
+
+
+                }
+                else if (_progressBarValue == 0)
+                {
+                    c51d84759569364dceaf5f99c83b9de47.Visible = true;
+                    c51d84759569364dceaf5f99c83b9de47.Text = "Preparing to convert...";
+
+                }
+                else if (_progressBarValue == 1)
+                {
+                    c51d84759569364dceaf5f99c83b9de47.Visible = true;
+                    string strStatusLabelTxt = string.Empty;
+                    strStatusLabelTxt = strStatusLabelTxt + c4885a886a4ff24ebc8d6084a499263d0 + " -> " + _progressBarValue.ToString() + " file(s) converted.";
+                    c51d84759569364dceaf5f99c83b9de47.Text = strStatusLabelTxt;
+
+                }
+
+                else if (_progressBarValue != -2)
+                {
+                    c51d84759569364dceaf5f99c83b9de47.Visible = true;
+                    string strStatusLabelTxt = string.Empty;
+                    strStatusLabelTxt = strStatusLabelTxt + c4885a886a4ff24ebc8d6084a499263d0 + " -> " + _progressBarValue.ToString() + " file(s) converted.";
+                    c51d84759569364dceaf5f99c83b9de47.Text = strStatusLabelTxt;
+
+                }
+            }
+            catch
+            {
+
+            }
+
+
+        }
+        /// <summary>
+        /// Reports the scanning stage using the same codes. -1 (no files) and -2 (outdated source
+        /// files) show a message and hide the bar. 0 shows "Preparing to convert...", 1 shows
+        /// "Reading files...", and a larger value is shown as the total found.
+        /// </summary>
+        private void FnProgressBarUpdate(int _progressBarValue)
+        {
+
+            try
+            {
+                if (this.c10f7f3be014117cb278ac963647725f2.InvokeRequired == false)
+                {
+
+                    // In the first block, the message codes -1 and -2 set the text and hide the
+                    // bar. Every other value makes both controls visible.
+                    if (_progressBarValue == -1)
+                    {
+                        c51d84759569364dceaf5f99c83b9de47.Visible = true;
+                        c51d84759569364dceaf5f99c83b9de47.Text = "No files found under given source";
+                        c098e2a433ab71b3100eac54afb38d71f.Visible = false;
+
+                    }
+                    else if (_progressBarValue == -2)
+                    {
+                        c51d84759569364dceaf5f99c83b9de47.Visible = true;
+                        c51d84759569364dceaf5f99c83b9de47.Text = "Outdated Office files found. Please convert source files to target formats 'ex: ppt, doc to pptx, docx'";
+                        c098e2a433ab71b3100eac54afb38d71f.Visible = false;
+
+                    }
+                    else
+                    {
+
+                        c098e2a433ab71b3100eac54afb38d71f.Visible = true;
+                        c51d84759569364dceaf5f99c83b9de47.Visible = true;
+
+                        if (_progressBarValue > 0)
+                        {
+                            c098e2a433ab71b3100eac54afb38d71f.Value = _progressBarValue;
+                        }
+                    }
+
+
+                }
+                else
+                {
+                    LogDelegate d = new LogDelegate(FnProgressBarUpdate);
+                    object[] o = { _progressBarValue };
+                    object o1 = this.Invoke(d, o);
+                }
+
+            }
+            catch
+            {
+            }
+            try
+            {
+                if (this.c51d84759569364dceaf5f99c83b9de47.InvokeRequired)
+                {
+                    LogDelegate d = new LogDelegate(FnProgressBarUpdate);
+                    object[] o = { _progressBarValue };
+                    object o1 = this.Invoke(d, o);
+                }
+                else if (_progressBarValue == -1)
+                {
+                    c51d84759569364dceaf5f99c83b9de47.Visible = true;
+                    c51d84759569364dceaf5f99c83b9de47.Text = "No files found under given source";
+                    c098e2a433ab71b3100eac54afb38d71f.Visible = false;
+
+                }
+                else if (_progressBarValue == -2)
+                {
+                    c51d84759569364dceaf5f99c83b9de47.Visible = true;
+                    c51d84759569364dceaf5f99c83b9de47.Text = "Outdated Office files found. Please convert source files to target formats 'ex: ppt, doc to pptx, docx'";
+                    c098e2a433ab71b3100eac54afb38d71f.Visible = false;
+
+                }
+                else if (_progressBarValue == 0)
+                {
+                    c51d84759569364dceaf5f99c83b9de47.Visible = true;
+                    c51d84759569364dceaf5f99c83b9de47.Text = "Preparing to convert...";
+
+                }
+                else if (_progressBarValue == 1)
+                {
+                    c51d84759569364dceaf5f99c83b9de47.Visible = true;
+                    c51d84759569364dceaf5f99c83b9de47.Text = "Reading files...";
+
+                }
+                else if (_progressBarValue > 1)
+                {
+                    c51d84759569364dceaf5f99c83b9de47.Visible = true;
+                    string strStatusLabelTxt = string.Empty;
+                    strStatusLabelTxt = strStatusLabelTxt + "Converting Visio files of total " + _progressBarValue.ToString() + " found.";
+                    c51d84759569364dceaf5f99c83b9de47.Text = strStatusLabelTxt;
+
+                }
+
+
+
+            }
+            catch
+            {
+
+            }
+
+
+        }
+        /// <summary>
+        /// Decodes the Base64 constant into bytes and passes them to Aspose.Diagram's License
+        /// through a MemoryStream. Any failure, including a string that is not valid Base64, is
+        /// swallowed, so no licence is applied and no error is shown.
+        /// </summary>
+        private void SetLicense()
+        {
+            try
+            {
+                var xyz = "YOUR_ASPOSE_LICENSE_BASE64";
+                var abc = Convert.FromBase64String(xyz);
+                // The bytes pass through a UTF-8 string and back before use. They reach SetLicense
+                // unchanged only if they are valid UTF-8.
+                string defstr = Encoding.UTF8.GetString(abc);
+                byte[] convBytes = Encoding.UTF8.GetBytes(defstr);
+                MemoryStream stream = new MemoryStream(convBytes);
+                Aspose.Diagram.License lic = new Aspose.Diagram.License();
+                lic.SetLicense(stream);
+            }
+            catch
+            {
+            }
+
+        }
+        /// <summary>
+        /// Returns the window to its idle state. cfac1273312fea76784b008f234f2f435 is enabled and
+        /// relabelled "Convert", the progress bar and status label are hidden, and
+        /// c9b82be276c8876636422a990eb3db249 is set to false. The format, destination and
+        /// cec5491ac6c083de98d67d5e8ecabe84e controls are re-enabled, and the destination text is
+        /// cleared.
+        /// </summary>
+        private void DisableControls()
+        {
+            try
+            {
+                if (this.c10f7f3be014117cb278ac963647725f2.InvokeRequired == false)
+                {
+
+                    cfac1273312fea76784b008f234f2f435.Enabled = true;
+                    c098e2a433ab71b3100eac54afb38d71f.Visible = false;
+                    c51d84759569364dceaf5f99c83b9de47.Visible = false;
+                    cfac1273312fea76784b008f234f2f435.Text = "Convert";
+                    c9b82be276c8876636422a990eb3db249 = false;
+
+
+                    ca712ee2add2d60acf0db9b6e4d24a513.Enabled = true;
+                    c63a30a9ff39b649de0c82c13cbc5b6b8.Enabled = true;
+                    cec5491ac6c083de98d67d5e8ecabe84e.Enabled = true;
+                    c63a30a9ff39b649de0c82c13cbc5b6b8.Text = String.Empty;
+                }
+                else
+                {
+                    // Off the UI thread, the method calls itself through BoolDelegate using a
+                    // blocking Invoke. The worker thread therefore waits until the reset has been
+                    // applied.
+                    BoolDelegate d = DisableControls;
+                    this.Invoke(d);
+                }
+
+
+
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Picks the destination. Format index 6 uses a save-file dialog; every other index uses a
+        /// folder browser. Cancelling either dialog leaves the current destination and
+        /// c0c3c675208fd0451d6bd924d7f175cf7 unchanged.
+        /// </summary>
+        private void btn_SelectDestinationPath_Click_1(object sender, EventArgs e)
+        {
+            if (cc22c02051fcb123a2c630565cc05b1fd != 6)
+            {
+
+                if (cca6fbd981858dc96e46ba1684a0c6e37.ShowDialog() == DialogResult.OK)
+                {
+                    string dirName = "";
+                    string sFileName = "";
+
+                    DateTime currentDateTime = new DateTime();
+                    currentDateTime = DateTime.Now;
+                    dirName = currentDateTime.ToString("ddMMyyyyHHmmss");
+
+                    sFileName = cca6fbd981858dc96e46ba1684a0c6e37.SelectedPath; ;
+                    // The timestamped subfolder goes inside the chosen folder. For example,
+                    // choosing C:\Out gives C:\Out followed by a backslash and the 14-digit
+                    // timestamp.
+                    sFileName = sFileName + @"\" + dirName;
+
+                    // The folder is created right away, along with any missing parents, and an
+                    // existing folder is not an error. A failure such as access denied is not
+                    // caught here and leaves the handler.
+                    DirectoryInfo targetDirectory = Directory.CreateDirectory(sFileName);
+
+
+                    c63a30a9ff39b649de0c82c13cbc5b6b8.Text = sFileName;
+                    // c0c3c675208fd0451d6bd924d7f175cf7 is empty after every folder choice. It
+                    // becomes non-empty only after the save-file choice below, so its value
+                    // records which kind of destination the text box holds.
+                    c0c3c675208fd0451d6bd924d7f175cf7 = "";
+
+
+                }
+            }
+            else
+            {
+                DateTime currentDateTime = new DateTime();
+                currentDateTime = DateTime.Now;
+                string dirName = currentDateTime.ToString("ddMMyyyyHHmmss");
+                // The suggested file name is "EXPORT_FILE_PREFIX" followed by the 14-digit
+                // timestamp. The user can change it in the dialog before confirming.
+                string sFileName = "EXPORT_FILE_PREFIX" + dirName;
+                ceccf4264f1f029091ec96e13d2bafa17.FileName = sFileName;
+
+                if (ceccf4264f1f029091ec96e13d2bafa17.ShowDialog() == DialogResult.OK)
+                {
+                    c63a30a9ff39b649de0c82c13cbc5b6b8.Text = ceccf4264f1f029091ec96e13d2bafa17.FileName;
+                    c0c3c675208fd0451d6bd924d7f175cf7 = "SAVE_PATH_OUTPUT";
+                }
+            }
+        }
+
+        /// <summary>
+        /// Selects format index 0 and mirrors it in cc22c02051fcb123a2c630565cc05b1fd, so both
+        /// agree before any destination handler runs. It then points the destination at a
+        /// timestamped folder on the desktop. The folder is not created here, and the method always
+        /// returns true.
+        /// </summary>
+        private bool ResetToDefaults()
+        {
+            ca712ee2add2d60acf0db9b6e4d24a513.SelectedIndex = 0;
+            cc22c02051fcb123a2c630565cc05b1fd = 0;
+
+            string dirName;
+            string sFileName;
+            DateTime currentDateTime = DateTime.Now;
+            dirName = currentDateTime.ToString("ddMMyyyyHHmmss");
+            sFileName = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+            sFileName = sFileName + @"\" + dirName;
+            c63a30a9ff39b649de0c82c13cbc5b6b8.Text = sFileName;
+            return true;
+        }
+    }
+}
