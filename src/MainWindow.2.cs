@@ -35,15 +35,14 @@ namespace DOCXMigrator
                 // strProductName. Every stamped shape, on every page and in every branch, reuses
                 // this text.
                 string strFreeSpireCode = "DISCLAIMER_PREFIX" + strProductName + "DISCLAIMER_MIDDLE" + "DISCLAIMER_SUFFIX";
-                // Stays empty unless strTreePath contains a backslash, as traced below.
+                // Stays empty unless strTreePath contains a directory separator, as traced below.
                 string strFileName = string.Empty;
-                // Base-name extraction uses only the backslash as a separator: take the text after
-                // the last backslash, then cut it at the last dot. For C:\in\plan.v1.vsdx this
+                // Base-name extraction uses the system's directory separator: take the text after
+                // the last separator, then cut it at the last dot. For C:\in\plan.v1.vsdx this
                 // gives plan.v1, so only the final extension is dropped.
-                int num3 = strTreePath.LastIndexOf('\\');
-                // With no backslash in strTreePath, strFileName stays empty and every output name
+                int num3 = strTreePath.LastIndexOf(Path.DirectorySeparatorChar);
+                // With no separator in strTreePath, strFileName stays empty and every output name
                 // becomes just the extension inside folderPath, for example folderPath\.pdf.
-                // Forward slashes are not treated as separators here.
                 if (num3 != -1)
                 {
                     // The substring starts one past the separator. For C:\in\plan.v1.vsdx this

@@ -95,7 +95,7 @@ namespace DOCXMigrator
 						// fileName becomes the name without its folder and, after the dot search
 						// below, without its last extension; c4885a886a4ff24ebc8d6084a499263d0
 						// receives the parent folder text.
-						int iLastIndex = srcMboxFiles[i].ToString().LastIndexOf('\\');						
+						int iLastIndex = srcMboxFiles[i].ToString().LastIndexOf(Path.DirectorySeparatorChar);						
 						if(iLastIndex!=-1)
 						{
 							fileName=srcMboxFiles[i].ToString().Substring(iLastIndex+1);																					
@@ -120,9 +120,9 @@ namespace DOCXMigrator
 						string baseDir=String.Empty;
 						// The destination root is the output folder text, the Strings.pipe
 						// separator and the last segment of the source base, so a base of
-						// C:\Data\In ends the root in In. A base without a backslash uses the
+						// C:\Data\In ends the root in In. A base without a separator uses the
 						// output folder itself. Errors creating the root are ignored.
-						iLastIndex = strSourceDirectory.ToString().LastIndexOf('\\');
+						iLastIndex = strSourceDirectory.ToString().LastIndexOf(Path.DirectorySeparatorChar);
 						if(iLastIndex!=-1)
 						{
 							baseDir=strSourceDirectory.ToString().Substring(iLastIndex+1);	
@@ -148,16 +148,16 @@ namespace DOCXMigrator
 						// srcPath is the file path relative to the base. For base C:\Data\In
 						// (length 10) and file C:\Data\In\A\B\x.vsd, srcPath is A\B\x.vsd. The
 						// loop then appends A and B to destDir, creating each missing level, and
-						// stops at x.vsd, which has no backslash. A path shorter than baseCount+1
+						// stops at x.vsd, which has no separator. A path shorter than baseCount+1
 						// characters throws here and is skipped.
 						srcPath=srcMboxFiles[i].ToString().Substring(baseCount+1);
-						iLastIndex = strSourceDirectory.ToString().LastIndexOf('\\');
+						iLastIndex = strSourceDirectory.ToString().LastIndexOf(Path.DirectorySeparatorChar);
 						if(iLastIndex!=-1)
 						{
 							
 							while(iLastIndex!=-1)
 							{
-								iLastIndex=srcPath.IndexOf('\\');
+								iLastIndex=srcPath.IndexOf(Path.DirectorySeparatorChar);
 								if(iLastIndex!=-1)
 								{							
 									destCDir=srcPath.Substring(0,iLastIndex);							
@@ -180,9 +180,9 @@ namespace DOCXMigrator
 						// cL counts files within the same parent folder: for files in D1, D1, D2
 						// it becomes 1, 2, 1. The first file (empty prevDir) and each repeat
 						// increment it, and a folder change resets it to 1. A path without a
-						// backslash uses the loop index instead.
+						// separator uses the loop index instead.
 						string currDir=String.Empty;										
-						int currIndex = srcMboxFiles[i].ToString().LastIndexOf('\\');	
+						int currIndex = srcMboxFiles[i].ToString().LastIndexOf(Path.DirectorySeparatorChar);	
 						if(currIndex!=-1)
 						{							
 							currDir=srcMboxFiles[i].ToString().Substring(0,currIndex);
@@ -323,21 +323,17 @@ namespace DOCXMigrator
 			}
 		}
 
-		private void MainWindow_Load(object sender, System.EventArgs e)
-		{
-		}
-		
 		private void chkusesamepath_CheckedChanged(object sender, System.EventArgs e)
 		{
 			// Runs only while the check box cfb73e097c6412e36c1677670e048f86d is visible.
 			if (cfb73e097c6412e36c1677670e048f86d.Visible ==true)
 			{
 				// Checked puts the output beside the source: the part of strSourceDirectory before
-				// its last backslash, so C:\Data\In gives C:\Data. It also disables
+				// its last directory separator, so C:\Data\In gives C:\Data. It also disables
 				// cec5491ac6c083de98d67d5e8ecabe84e.
 				if(cfb73e097c6412e36c1677670e048f86d.Checked)
 				{	
-					int index=strSourceDirectory.ToString().LastIndexOf('\\');
+					int index=strSourceDirectory.ToString().LastIndexOf(Path.DirectorySeparatorChar);
 					if(index!=-1)
 					{
 						c63a30a9ff39b649de0c82c13cbc5b6b8.Text=strSourceDirectory.Substring(0,index);
@@ -405,13 +401,14 @@ namespace DOCXMigrator
 					if (size>0)
 					{	
 						int index;
-						index=fileNames[0].ToString().LastIndexOf('\\');						
+						index=fileNames[0].ToString().LastIndexOf(Path.DirectorySeparatorChar);						
 						if(index!=-1)
 						{
 							string path=fileNames[0].ToString().Substring(0,index);								
 							ca6cc05967f1c859555796109083f9eed.Text=path;
 						}
 					}					
+					StartFillTree();
 				}		
 			}
 			catch
@@ -495,7 +492,7 @@ namespace DOCXMigrator
                               fileName.ToLower().EndsWith(Strings.thirteen))
                     {
                         string destFName = string.Empty;
-                        int index = fileName.ToString().LastIndexOf('\\');
+                        int index = fileName.ToString().LastIndexOf(Path.DirectorySeparatorChar);
                         if (index != -1)
                         {
                             destFName = fileName.ToString().Substring(index + 1);
@@ -519,7 +516,7 @@ namespace DOCXMigrator
                     fileName = strDestinationDirs[i];
 
                     string destFName = string.Empty;
-                    int index = fileName.ToString().LastIndexOf('\\');
+                    int index = fileName.ToString().LastIndexOf(Path.DirectorySeparatorChar);
                     if (index != -1)
                     {
                         destFName = fileName.ToString().Substring(index + 1);
@@ -615,7 +612,7 @@ namespace DOCXMigrator
                     {	
                         string strTmpFname=string.Empty ;
                         int index;
-                        index=fileNames[0].ToString().LastIndexOf('\\');						
+                        index=fileNames[0].ToString().LastIndexOf(Path.DirectorySeparatorChar);						
                         
                         if(index!=-1)
                         {
@@ -634,7 +631,7 @@ namespace DOCXMigrator
 
                                 string destFName=string.Empty;								
 
-                                index = fileName.ToString().LastIndexOf('\\');									
+                                index = fileName.ToString().LastIndexOf(Path.DirectorySeparatorChar);									
                                 if(index!=-1)
                                 {								
                                     destFName = fileName.ToString().Substring(index+1);
@@ -731,6 +728,18 @@ namespace DOCXMigrator
 		private void FillTreeBackgroundThread(object sender, DoWorkEventArgs e)
 		{
 			try { FillTree(); } catch { }
+		}
+
+		/// <summary>
+		/// Empties the tree and fills it on the BackgroundWorker; the waiting sign and the cancel
+		/// button show until SortTreenodes hides them.
+		/// </summary>
+		private void StartFillTree()
+		{
+			c8aea27ae26a7a608795baece384d2c88.Nodes.Clear();
+			c4d943a0b8c49636d6d05e992fdbffddb.Visible=true;
+			c6059a894869874ae6eb3cbeb8b78ced5.Visible=true;
+			backgroundWorker1.RunWorkerAsync();
 		}
 
 		/// <summary>

@@ -13,16 +13,60 @@ using Aspose.Diagram.Saving;
 using FolderSelect;
 using SautinSoft;
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace DOCXMigrator
 {
     public partial class MainWindow : Form
     {
+        private string strSourceDirectory;
+        private string strProductName = "Drawing Converter";
+        private bool isAddDiscliamer = true;
+        private List<string> srcMboxFiles = new List<string>();
+        private PdfFocus c20c66ebac5fbf22e7ba4eab6c6b2d942;
+        // The converting code's name for the instance that BuildMigratorVersionInfo creates.
+        private PdfFocus pdfFocus { get { return c20c66ebac5fbf22e7ba4eab6c6b2d942; } }
+        private bool c5a8cc0b630ca2942f79bbcca09465292;
+        private bool c9b82be276c8876636422a990eb3db249;
+        private bool cc3417b41736f2cbcad2a3ba3a5d531d8;
+        private bool cf69a273b9202c784fc43149a158f16d4 = true;
+        private int cc22c02051fcb123a2c630565cc05b1fd;
+        private string c0c3c675208fd0451d6bd924d7f175cf7 = "";
+        private string c3b8927aa5efcb2d4998dda127a57d3a8;
+        private string c4885a886a4ff24ebc8d6084a499263d0;
+        private string c83852909befa7ead3410ae497bcf2179 = Path.Combine(Application.StartupPath, "log.txt");
+        private string ca795b2ff383931f34e83280d26e353dd;
+        private string ca8ed4dffc7b1f82f4d95d2e9c5881d92 = "Drawing Converter";
+        private Thread c22f2802d27fcd62e301b5ec602dd9ec5;
+        private TreeNode c13effd63c995b6de13f55ecba99d71f1;
+        private TreeNode c94f3d921ad5daba60381db7268008c12;
+
+        private delegate void LogDelegate(int value);
+        private delegate void BoolDelegate();
+
+        public MainWindow()
+        {
+            InitializeComponent();
+            c13effd63c995b6de13f55ecba99d71f1 = new TreeNode("DESKTOP_NODE_TEXT", 2, 2);
+            c13effd63c995b6de13f55ecba99d71f1.Tag = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+            c13effd63c995b6de13f55ecba99d71f1.Nodes.Add(null, "DUMMY_NODE_TEXT", 2, 2);
+            SetLicense();
+            ResetToDefaults();
+            try
+            {
+                AddStructure();
+            }
+            catch
+            {
+            }
+        }
+
         private void labelUpdateVisioHomeLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
         
@@ -58,6 +102,7 @@ namespace DOCXMigrator
                     // btn_Clear_Click reads this value to build a destination beside the source,
                     // so it must hold the full folder path.
                     strSourceDirectory = selectForm.FileName;
+                    StartFillTree();
                 }
 
 
@@ -75,8 +120,48 @@ namespace DOCXMigrator
         {
         }
 
+        /// <summary>
+        /// Convert: the ticked file nodes become srcMboxFiles and a thread converts them. Pressed
+        /// while that thread runs, the button sets c9b82be276c8876636422a990eb3db249 instead, so
+        /// the run stops before its next file.
+        /// </summary>
         private void btnRunConcatenate_Click(object sender, EventArgs e)
         {
+            if (c22f2802d27fcd62e301b5ec602dd9ec5 != null && c22f2802d27fcd62e301b5ec602dd9ec5.IsAlive)
+            {
+                c9b82be276c8876636422a990eb3db249 = true;
+                return;
+            }
+            srcMboxFiles.Clear();
+            AddCheckedFiles(c8aea27ae26a7a608795baece384d2c88.Nodes);
+            if (srcMboxFiles.Count == 0)
+            {
+                FnProgressBarUpdate(-1);
+                return;
+            }
+            c098e2a433ab71b3100eac54afb38d71f.Maximum = srcMboxFiles.Count;
+            ca712ee2add2d60acf0db9b6e4d24a513.Enabled = false;
+            c63a30a9ff39b649de0c82c13cbc5b6b8.Enabled = false;
+            cec5491ac6c083de98d67d5e8ecabe84e.Enabled = false;
+            cfac1273312fea76784b008f234f2f435.Text = "Stop";
+            c22f2802d27fcd62e301b5ec602dd9ec5 = new Thread(BuildMigratorVersionInfo);
+            c22f2802d27fcd62e301b5ec602dd9ec5.Start();
+        }
+
+        /// <summary>
+        /// Adds the full path of each ticked file node (image 23) below these nodes. The tree's
+        /// PathSeparator is the system's, so a node's FullPath past the machine node is its path.
+        /// </summary>
+        private void AddCheckedFiles(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                if (node.Checked && node.ImageIndex == 23)
+                {
+                    srcMboxFiles.Add(node.FullPath.Substring(node.FullPath.IndexOf(c8aea27ae26a7a608795baece384d2c88.PathSeparator) + 1));
+                }
+                AddCheckedFiles(node.Nodes);
+            }
         }
 
         /// <summary>
@@ -393,14 +478,14 @@ namespace DOCXMigrator
 
             c45dfd8d924a06582054f45e4ea3e183a.Visible = false;
             // When cfb73e097c6412e36c1677670e048f86d is checked, the destination becomes the
-            // source's parent folder: C:\Data\Diagrams gives C:\Data. A path with no backslash is
+            // source's parent folder: C:\Data\Diagrams gives C:\Data. A path with no separator is
             // used unchanged. This branch also disables cec5491ac6c083de98d67d5e8ecabe84e, so the
             // destination cannot be edited.
             if (cfb73e097c6412e36c1677670e048f86d.Checked == true)
             {
                 // Calling ToString on a null strSourceDirectory throws a NullReferenceException.
                 // That happens here if no source has been chosen yet.
-                int lastIndex = strSourceDirectory.ToString().LastIndexOf('\\');
+                int lastIndex = strSourceDirectory.ToString().LastIndexOf(Path.DirectorySeparatorChar);
                 if (lastIndex != -1)
                 {
                     c63a30a9ff39b649de0c82c13cbc5b6b8.Text = strSourceDirectory.Substring(0, lastIndex);
@@ -699,6 +784,38 @@ namespace DOCXMigrator
             catch
             {
             }
+        }
+
+        /// <summary>
+        /// Shows the per-file status of a running conversion.
+        /// </summary>
+        private void UpdateMessageControl(int num)
+        {
+            FnVisRedraw(num);
+        }
+
+        /// <summary>
+        /// Returns the window to idle once a conversion ends.
+        /// </summary>
+        private void DisplayWindows()
+        {
+            DisableControls();
+        }
+
+        /// <summary>
+        /// True when the program runs on Windows.
+        /// </summary>
+        private bool c754d7771cbf271f9d4176bd40d380019()
+        {
+            return Environment.OSVersion.Platform == PlatformID.Win32NT;
+        }
+
+        /// <summary>
+        /// True when the log's path names a file type.
+        /// </summary>
+        private bool c11255beeb69c53cd818dfc5da755274c()
+        {
+            return Path.HasExtension(c83852909befa7ead3410ae497bcf2179);
         }
 
         /// <summary>
