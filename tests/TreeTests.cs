@@ -1,0 +1,121 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DOCXMigrator.Tests
+{
+    /// <summary>Start, source picking and the check-box tree: jobs 1 to 5.</summary>
+    public class TreeTests
+    {
+        private static string Source()
+        {
+            string source = Path.Combine(Files.TempFolder(), "drawings");
+            Files.Drawing(Path.Combine(source, "a.vsdx"), Files.Page("P"));
+            Files.Drawing(Path.Combine(source, "sub", "b.vsdx"), Files.Page("P"));
+            File.WriteAllText(Path.Combine(source, "notes.txt"), "not a drawing");
+            Directory.CreateDirectory(Path.Combine(source, "empty"));
+            return source;
+        }
+
+        private static string Shape(TreeNodeCollection nodes)
+        {
+            return string.Join(",", nodes.Cast<TreeNode>().Select(n => n.Text + (n.Nodes.Count > 0 ? "(" + Shape(n.Nodes) + ")" : "")));
+        }
+
+        private static void PickFolder(Window window, string source)
+        {
+            window.Get<TextBox>("ca6cc05967f1c859555796109083f9eed").Text = source;
+            window.Set("c5a8cc0b630ca2942f79bbcca09465292", false);
+            window.Set("strSourceDirectory", source);
+        }
+
+        [Fact]
+        public void WindowOpensWithPdfADesktopDestinationAndTheDesktopNode()
+        {
+            string desktop = Path.Combine(Files.TempFolder(), "Desktop");
+            Directory.CreateDirectory(Path.Combine(desktop, "plans", "old"));
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop);
+            try
+            {
+                using (Window window = new Window())
+                {
+                    Assert.Equal("PDF", window.Get<ComboBox>("ca712ee2add2d60acf0db9b6e4d24a513").Text);
+                    Assert.Matches("^" + desktop + @"[\\/][0-9]{14}$", window.Get<TextBox>("c63a30a9ff39b649de0c82c13cbc5b6b8").Text);
+                    Assert.Equal("DESKTOP_NODE_TEXT(plans(old(DUMMY_NODE_TEXT)))", Shape(window.Tree.Nodes));
+                    Assert.Equal(desktop, window.Tree.Nodes[0].Tag);
+                }
+                Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Path.Combine(desktop, "none"));
+                using (Window window = new Window())
+                {
+                    Assert.Equal("DESKTOP_NODE_TEXT", Shape(window.Tree.Nodes));
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", null);
+            }
+        }
+
+        [Fact]
+        public void FolderFillShowsOnlyFoldersThatHoldDrawings()
+        {
+            string source = Source();
+            using (Window window = new Window())
+            {
+                PickFolder(window, source);
+                window.FillTree();
+                Assert.Equal(Environment.MachineName + "(" + source + "(a.vsdx,sub(b.vsdx)))", Shape(window.Tree.Nodes));
+                Assert.False(window.Get<Label>("c4d943a0b8c49636d6d05e992fdbffddb").Visible);
+            }
+        }
+
+        [Fact]
+        public void FileModeListsThePickedFilesFlatUnderTheirFolder()
+        {
+            string source = Source();
+            using (Window window = new Window())
+            {
+                OpenFileDialog dialog = window.Get<OpenFileDialog>("c763e5ac5bdadf95e4dd811dd1a09c178");
+                typeof(FileDialog).GetField("fileNames", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .SetValue(dialog, new[] { Path.Combine(source, "a.vsdx"), Path.Combine(source, "sub", "b.vsdx") });
+                window.Set("c5a8cc0b630ca2942f79bbcca09465292", true);
+                window.FillTree();
+                Assert.Equal(Environment.MachineName + "(" + source + "(a.vsdx,b.vsdx))", Shape(window.Tree.Nodes));
+            }
+        }
+
+        [Fact]
+        public void CancelStopsTheWalkAndTheNextFillStartsAfresh()
+        {
+            string source = Source();
+            using (Window window = new Window())
+            {
+                PickFolder(window, source);
+                window.Set("cc3417b41736f2cbcad2a3ba3a5d531d8", true);
+                window.FillTree();
+                Assert.Equal(Environment.MachineName + "(" + source + ")", Shape(window.Tree.Nodes));
+                window.FillTree();
+                Assert.Equal(Environment.MachineName + "(" + source + "(a.vsdx,sub(b.vsdx)))", Shape(window.Tree.Nodes));
+            }
+        }
+
+        [Fact]
+        public void TickingANodeTicksItsWholeSubtree()
+        {
+            string source = Source();
+            using (Window window = new Window())
+            {
+                PickFolder(window, source);
+                window.FillTree();
+                TreeNode sourceNode = window.Tree.Nodes[0].Nodes[0];
+                sourceNode.Checked = true;
+                Application.DoEvents();
+                Assert.True(sourceNode.Nodes.Cast<TreeNode>().All(n => n.Checked && n.Nodes.Cast<TreeNode>().All(c => c.Checked)));
+                sourceNode.Nodes[1].Checked = false;
+                Assert.False(sourceNode.Nodes[1].Nodes[0].Checked);
+            }
+        }
+    }
+}
