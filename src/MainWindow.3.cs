@@ -224,10 +224,11 @@ namespace DOCXMigrator
 					TopMostMessageBox.Show(Msg,ca8ed4dffc7b1f82f4d95d2e9c5881d92);
 				}	
 						// Strings.code07 is started with the output folder as its argument, only
-						// when that folder exists.
+						// when that folder exists. The folder is quoted so that its separators and
+						// spaces reach the program whole.
 						if (System.IO.Directory.Exists(strDestDirLoc)==true)
 						{
-							Process.Start(Strings.code07,strDestDirLoc );
+							Process.Start(Strings.code07,"\""+strDestDirLoc+"\"" );
 						}
 			}
 			catch(Exception ex)
