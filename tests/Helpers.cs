@@ -28,8 +28,7 @@ namespace DOCXMigrator.Tests
 
         public T Get<T>(string name)
         {
-            FieldInfo field = typeof(MainWindow).GetField(name, Any);
-            return (T)(field != null ? field.GetValue(Form) : typeof(MainWindow).GetProperty(name, Any).GetValue(Form));
+            return (T)typeof(MainWindow).GetField(name, Any).GetValue(Form);
         }
 
         public void Set(string name, object value)
