@@ -46,6 +46,14 @@ namespace DOCXMigrator.Tests
             get { return Get<TreeView>("c8aea27ae26a7a608795baece384d2c88"); }
         }
 
+        /// <summary>Sets the source as btn_SelectSource_Click does once a folder is picked.</summary>
+        public void PickFolder(string source)
+        {
+            Get<TextBox>("ca6cc05967f1c859555796109083f9eed").Text = source;
+            Set("c5a8cc0b630ca2942f79bbcca09465292", false);
+            Set("strSourceDirectory", source);
+        }
+
         /// <summary>Fills the tree as the source pickers do, on the form's BackgroundWorker.</summary>
         public void FillTree()
         {

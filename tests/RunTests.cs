@@ -61,8 +61,7 @@ namespace DOCXMigrator.Tests
             using (Window window = new Window())
             using (BoxCloser boxes = new BoxCloser())
             {
-                window.Get<TextBox>("ca6cc05967f1c859555796109083f9eed").Text = source;
-                window.Set("strSourceDirectory", source);
+                window.PickFolder(source);
                 window.FillTree();
                 window.Tree.Nodes[0].Nodes[0].Checked = true;
                 window.Get<ComboBox>("ca712ee2add2d60acf0db9b6e4d24a513").SelectedIndex = 1;

@@ -24,13 +24,6 @@ namespace DOCXMigrator.Tests
             return string.Join(",", nodes.Cast<TreeNode>().Select(n => n.Text + (n.Nodes.Count > 0 ? "(" + Shape(n.Nodes) + ")" : "")));
         }
 
-        private static void PickFolder(Window window, string source)
-        {
-            window.Get<TextBox>("ca6cc05967f1c859555796109083f9eed").Text = source;
-            window.Set("c5a8cc0b630ca2942f79bbcca09465292", false);
-            window.Set("strSourceDirectory", source);
-        }
-
         [Fact]
         public void WindowOpensWithPdfADesktopDestinationAndTheDesktopNode()
         {
@@ -64,7 +57,7 @@ namespace DOCXMigrator.Tests
             string source = Source();
             using (Window window = new Window())
             {
-                PickFolder(window, source);
+                window.PickFolder(source);
                 window.FillTree();
                 Assert.Equal(Environment.MachineName + "(" + source + "(a.vsdx,sub(b.vsdx)))", Shape(window.Tree.Nodes));
                 Assert.False(window.Get<Label>("c4d943a0b8c49636d6d05e992fdbffddb").Visible);
@@ -92,7 +85,7 @@ namespace DOCXMigrator.Tests
             string source = Source();
             using (Window window = new Window())
             {
-                PickFolder(window, source);
+                window.PickFolder(source);
                 window.Set("cc3417b41736f2cbcad2a3ba3a5d531d8", true);
                 window.FillTree();
                 Assert.Equal(Environment.MachineName + "(" + source + ")", Shape(window.Tree.Nodes));
@@ -107,7 +100,7 @@ namespace DOCXMigrator.Tests
             string source = Source();
             using (Window window = new Window())
             {
-                PickFolder(window, source);
+                window.PickFolder(source);
                 window.FillTree();
                 TreeNode sourceNode = window.Tree.Nodes[0].Nodes[0];
                 sourceNode.Checked = true;
