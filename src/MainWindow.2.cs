@@ -24,11 +24,13 @@ namespace DOCXMigrator
         /// Converts the file at strTreePath into folderPath. iSavingType selects the output format
         /// from 0 (PDF) to 21 (XPS). Any other value matches no branch, so nothing is written after
         /// the message update. num is only passed on to UpdateMessageControl. Every exception
-        /// raised in the body reaches the outer catch, which does nothing and does not rethrow, so
-        /// a failed conversion returns normally and keeps any files already written.
+        /// raised in the body reaches the outer catch, which deletes the files that this call
+        /// added to folderPath and rethrows, so the caller sees the failure.
         /// </summary>
         public void ReadFolderStructure(int num, int iSavingType, string folderPath, string strTreePath, string strCurrentFolder)
         {
+            // The files that folderPath held before this call; a failure removes only the others.
+            string[] strKeptFiles = null;
             try
             {
                 // The notice text is built once per call from three fixed parts placed around
@@ -59,6 +61,7 @@ namespace DOCXMigrator
                 // Runs before any format branch, so it is called even when iSavingType matches no
                 // branch or when loading the diagram fails afterwards.
                 UpdateMessageControl(num);
+                strKeptFiles = Directory.GetFiles(folderPath);
                 // PDF output is saved directly from the diagram, with no intermediate file and no
                 // PdfFocus step.
                 if (iSavingType == 0) //PDF
@@ -139,7 +142,7 @@ namespace DOCXMigrator
                     // pdfFocus is a form-level instance reused across calls, so each conversion
                     // runs OpenPdf, then ToWord, then ClosePdf in that order. If OpenPdf or ToWord
                     // throws, the outer catch ends the call before ClosePdf and File.Delete run,
-                    // and the intermediate PDF stays in folderPath.
+                    // and deletes the intermediate PDF with the call's other new files.
                     pdfFocus.OpenPdf(strPdfPath);
                     // A PDF that opens with zero pages skips ToWord, so no .docx is produced. The
                     // intermediate PDF is still closed and deleted.
@@ -257,8 +260,8 @@ namespace DOCXMigrator
                         }
                     }
                     strVsdPath = folderPath + "\\" + strFileName + ".vsd";
-                    // Written to the .vsd path with the SaveFileFormat.DrawingML value.
-                    diagram.Save(strVsdPath, Aspose.Diagram.SaveFileFormat.DrawingML);
+                    // Written to the .vsd path in the binary Vsd format that the name promises.
+                    diagram.Save(strVsdPath, Aspose.Diagram.SaveFileFormat.Vsd);
 
                 }
                 else if (iSavingType == 5) // VSSX
@@ -778,6 +781,15 @@ namespace DOCXMigrator
             }
             catch (System.Exception ex)
             {
+                if (strKeptFiles != null)
+                {
+                    foreach (string strWritten in Directory.GetFiles(folderPath))
+                    {
+                        if (Array.IndexOf(strKeptFiles, strWritten) == -1)
+                            File.Delete(strWritten);
+                    }
+                }
+                throw;
             }
         }
 

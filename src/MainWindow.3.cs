@@ -30,8 +30,9 @@ namespace DOCXMigrator
 		/// <summary>
 		/// Runs over srcMboxFiles in order. For each file it derives the source base, mirrors the
 		/// file's folder path under the output folder text, and passes both to the five-argument
-		/// ReadFolderStructure. Per-file errors are swallowed, so one bad path skips only that
-		/// file. An error outside the loop shows its message in a plain message box.
+		/// ReadFolderStructure. A per-file error skips only that file: the file and the error go
+		/// into the log, and the summary counts it. An error outside the loop shows its message in
+		/// a plain message box.
 		/// </summary>
 		private void BuildMigratorVersionInfo()
 		{
@@ -56,8 +57,11 @@ namespace DOCXMigrator
 				string prevDir=string.Empty;
 				string destCDir;
 				int cL=0;
+				int iFailed=0;
 				for(int i=0;i<srcMboxFiles.Count;i++)
 				{
+					// Held here, between files, while the closing warning is shown.
+					resumeRun.WaitOne();
 					try
 					{
 						// Checked once per file, so setting c9b82be276c8876636422a990eb3db249
@@ -200,19 +204,28 @@ namespace DOCXMigrator
 						// five-argument ReadFolderStructure.
 						ReadFolderStructure(cL,cc22c02051fcb123a2c630565cc05b1fd,destDir,srcMboxFiles[i].ToString(), "");
 					}		
-					catch
-					{}
+					catch(Exception ex)
+					{
+						iFailed=iFailed+1;
+						try
+						{
+							File.AppendAllText(c83852909befa7ead3410ae497bcf2179, srcMboxFiles[i]+": "+ex.Message+Environment.NewLine);
+						}
+						catch{}
+					}
 				}
 
 				// The summary depends on whether c9b82be276c8876636422a990eb3db249 stopped the
-				// run, and always ends with the trimmed output folder. It is shown after
-				// DisplayWindows, followed by an extra notice when
+				// run, counts the files that failed, and always ends with the trimmed output
+				// folder. It is shown after DisplayWindows, followed by an extra notice when
 				// cf69a273b9202c784fc43149a158f16d4 is set.
 				String Msg;
 				if (c9b82be276c8876636422a990eb3db249)
 					Msg=Strings.code03;
 				else 
 					Msg=Strings.code04;
+				if (iFailed>0)
+					Msg=Msg+Strings.code14+iFailed;
 					
 				Msg=Msg+Strings.code05+c63a30a9ff39b649de0c82c13cbc5b6b8.Text.Trim() ;
 				string strDestDirLoc=c63a30a9ff39b649de0c82c13cbc5b6b8.Text;
@@ -265,8 +278,8 @@ namespace DOCXMigrator
 
 		/// <summary>
 		/// Closing while the thread in c22f2802d27fcd62e301b5ec602dd9ec5 is alive is refused. The
-		/// thread is held with Suspend while the warning is shown, resumed afterwards, and the
-		/// close cancelled.
+		/// thread is held before its next file while the warning is shown, let go afterwards, and
+		/// the close cancelled.
 		/// </summary>
 		private void MainWindow_Closing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{		
@@ -282,7 +295,7 @@ namespace DOCXMigrator
 						if(c22f2802d27fcd62e301b5ec602dd9ec5.IsAlive)
 						{						
 							if(c22f2802d27fcd62e301b5ec602dd9ec5!=null)
-								c22f2802d27fcd62e301b5ec602dd9ec5.Suspend();
+								resumeRun.Reset();
 							confirmMessage=Strings.code08;
 				
 							messageButtons=MessageBoxButtons.OK;
@@ -291,7 +304,7 @@ namespace DOCXMigrator
 								messageButtons,MessageBoxIcon.Exclamation);		
 
 							if(c22f2802d27fcd62e301b5ec602dd9ec5!=null)
-								c22f2802d27fcd62e301b5ec602dd9ec5.Resume();
+								resumeRun.Set();
 	
 							e.Cancel=true;
 							return;
@@ -638,14 +651,13 @@ namespace DOCXMigrator
                                     destFName = fileName.ToString().Substring(index+1);
                                 }
                                 // A name longer than five characters whose last five equal
-                                // Strings.mailmsg has that text removed; Replace removes every
-                                // occurrence, not only the ending. A name of exactly five
+                                // Strings.mailmsg has that ending removed. A name of exactly five
                                 // characters is kept whole.
                                 if(destFName.Length>5)
                                 {
                                     string destFileExtn=destFName.Substring(destFName.Length-5,5);
                                     if(destFileExtn==Strings.mailmsg)
-                                        destFName=destFName.Replace(Strings.mailmsg,"");
+                                        destFName=destFName.Substring(0,destFName.Length-5);
                                 }		
                                 object objNewInvoke1 = c8aea27ae26a7a608795baece384d2c88.Invoke(new Add(Add1), new object[] { currNode, destFName, 23, 23 });    
 

@@ -44,6 +44,8 @@ namespace DOCXMigrator
         private string ca795b2ff383931f34e83280d26e353dd;
         private string ca8ed4dffc7b1f82f4d95d2e9c5881d92 = "Drawing Converter";
         private Thread c22f2802d27fcd62e301b5ec602dd9ec5;
+        // Open unless MainWindow_Closing holds the conversion thread between two files.
+        private ManualResetEvent resumeRun = new ManualResetEvent(true);
         private TreeNode c13effd63c995b6de13f55ecba99d71f1;
         private TreeNode c94f3d921ad5daba60381db7268008c12;
 

@@ -24,6 +24,7 @@ namespace DOCXMigrator
         public static readonly string code11 = "ddMMyyyyHHmmss";
         public static readonly string code12 = Path.DirectorySeparatorChar.ToString();
         public static readonly string code13 = "https://tools.example/converter/help";
+        public static readonly string code14 = "\nFiles not converted, named in the log: ";
         public static readonly string msg_cancel_Process = "Stop reading the source folder?";
         public static readonly string exclaim = " ...";
         public static readonly string mailmsg = ".mbox";

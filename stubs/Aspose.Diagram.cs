@@ -20,7 +20,7 @@ namespace Aspose.Diagram
 {
     public enum SaveFileFormat
     {
-        Pdf, Vsdx, DrawingML, Vssx, Emf, Emz, Dxf, Xml, Jpeg, Png, Gif, Bmp, Tiff, Json, Html,
+        Pdf, Vsdx, Vsd, Vssx, Emf, Emz, Dxf, Xml, Jpeg, Png, Gif, Bmp, Tiff, Json, Html,
         Printer, OpenOfficeDraw, OpenOfficeDrawTemplate, Svg, Xps
     }
 

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -45,6 +46,17 @@ namespace DOCXMigrator.Tests
         }
 
         [Fact]
+        public void VsdIsSavedInTheVsdFormat()
+        {
+            string folder = Files.TempFolder();
+            using (Window window = new Window())
+            {
+                window.Call("ReadFolderStructure", 1, 4, folder, TwoPages(folder), "");
+            }
+            Assert.Equal("Vsd", File.ReadAllLines(Path.Combine(folder, "plan.vsd"))[0]);
+        }
+
+        [Fact]
         public void RemoveEmptyPagesLeavesBackgroundPagesOutOfThePdf()
         {
             string folder = Files.TempFolder();
@@ -59,16 +71,20 @@ namespace DOCXMigrator.Tests
         }
 
         [Fact]
-        public void BinaryDrawingWritesNothingAndThrowsNothing()
+        public void FailedConversionThrowsAndLeavesNothingBehind()
         {
             string folder = Files.TempFolder();
             string drawing = Path.Combine(folder, "old.vsd");
             File.WriteAllBytes(drawing, new byte[] { 0xD0, 0xCF, 0x11, 0xE0, 0xA1, 0xB1, 0x1A, 0xE1, 0, 0, 0, 0 });
+            string plan = TwoPages(folder);
+            Directory.CreateDirectory(Path.Combine(folder, "plan.docx"));
             using (Window window = new Window())
             {
-                window.Call("ReadFolderStructure", 1, 0, folder, drawing, "");
+                Assert.Throws<TargetInvocationException>(() => window.Call("ReadFolderStructure", 1, 0, folder, drawing, ""));
+                window.Set("c20c66ebac5fbf22e7ba4eab6c6b2d942", new SautinSoft.PdfFocus());
+                Assert.Throws<TargetInvocationException>(() => window.Call("ReadFolderStructure", 1, 1, folder, plan, ""));
             }
-            Assert.Equal(new[] { drawing }, Directory.GetFiles(folder));
+            Assert.Equal(new[] { "in", "old.vsd", "plan.docx" }, Directory.GetFileSystemEntries(folder).Select(Path.GetFileName).OrderBy(n => n));
         }
     }
 }

@@ -57,10 +57,13 @@ namespace DOCXMigrator.Tests
             string source = Path.Combine(Files.TempFolder(), "drawings");
             Files.Drawing(Path.Combine(source, "a.vsdx"), Files.Page("P", "Valve"));
             Files.Drawing(Path.Combine(source, "sub", "b.vsdx"), Files.Page("P", "Tank"));
+            File.WriteAllText(Path.Combine(source, "broken.vsdx"), "not a drawing");
             string output = Files.TempFolder();
+            string log = Path.Combine(output, "log.txt");
             using (Window window = new Window())
             using (BoxCloser boxes = new BoxCloser())
             {
+                window.Set("c83852909befa7ead3410ae497bcf2179", log);
                 window.PickFolder(source);
                 window.FillTree();
                 window.Tree.Nodes[0].Nodes[0].Checked = true;
@@ -69,12 +72,13 @@ namespace DOCXMigrator.Tests
                 window.Get<Button>("cfac1273312fea76784b008f234f2f435").PerformClick();
                 Assert.False(window.Get<ComboBox>("ca712ee2add2d60acf0db9b6e4d24a513").Enabled);
                 Window.Pump(() => !window.Get<Thread>("c22f2802d27fcd62e301b5ec602dd9ec5").IsAlive);
-                Assert.StartsWith("The conversion is finished.", boxes.Texts[0]);
+                Assert.StartsWith("The conversion is finished.\nFiles not converted, named in the log: 1\n", boxes.Texts[0]);
                 Assert.Equal("Convert", window.Get<Button>("cfac1273312fea76784b008f234f2f435").Text);
             }
             Assert.Equal(new[] { Path.Combine(output, "drawings", "a.docx") }, Directory.GetFiles(Path.Combine(output, "drawings")));
             Assert.Contains("Valve", File.ReadAllText(Path.Combine(output, "drawings", "a.docx")));
             Assert.Contains("Tank", File.ReadAllText(Path.Combine(output, "drawings", "sub", "b.docx")));
+            Assert.StartsWith(Path.Combine(source, "broken.vsdx") + ": ", File.ReadAllText(log));
         }
 
         [Fact]
