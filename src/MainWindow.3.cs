@@ -4,7 +4,7 @@
  * picked in the open dialog. For a folder it recurses through ReadFolderStructure and keeps only
  * folders that hold files with one of the known suffixes. It adds every node on the UI thread
  * through Control.Invoke of Add1, which hands the new node back in the shared field
- * c94f3d921ad5daba60381db7268008c12. SortTreenodes then sorts and selects the tree on the UI
+ * addedNode. SortTreenodes then sorts and selects the tree on the UI
  * thread and clears the flag that Cancel sets. BuildMigratorVersionInfo walks srcMboxFiles,
  * recreates each file's relative folder path under the output folder, hands every file to the
  * five-argument ReadFolderStructure, then reports the outcome and opens the output folder.
@@ -38,15 +38,15 @@ namespace DOCXMigrator
 		{
 			try
 			{
-				// When cc22c02051fcb123a2c630565cc05b1fd is 1 or 2, a PdfFocus instance is created
+				// When iOutputFormat is 1 or 2, a PdfFocus instance is created
 				// and given its Serial from the formatted Strings.code01. Any failure there is
 				// ignored and the run continues.
-				if (cc22c02051fcb123a2c630565cc05b1fd ==1 || cc22c02051fcb123a2c630565cc05b1fd ==2)
+				if (iOutputFormat ==1 || iOutputFormat ==2)
 				{					
 					try
 					{
-						c20c66ebac5fbf22e7ba4eab6c6b2d942 = new PdfFocus();
-						c20c66ebac5fbf22e7ba4eab6c6b2d942.Serial=Helper.FormatStr(Strings.code01) ;
+						pdfFocus = new PdfFocus();
+						pdfFocus.Serial=Helper.FormatStr(Strings.code01) ;
 					}
 					catch
 					{}
@@ -64,20 +64,20 @@ namespace DOCXMigrator
 					resumeRun.WaitOne();
 					try
 					{
-						// Checked once per file, so setting c9b82be276c8876636422a990eb3db249
+						// Checked once per file, so setting isStopRequested
 						// stops the run before the next file; the same flag later picks the
 						// closing message.
-						if(c9b82be276c8876636422a990eb3db249)
+						if(isStopRequested)
 						{
 							break;
 						}
 						try
 						{
-							// With an empty ca795b2ff383931f34e83280d26e353dd the source base is
+							// With an empty strSourceBase the source base is
 							// re-derived from each file. It is the text before the first
 							// Strings.pipe separator found at index 3 or later, or else just the
 							// first three characters. baseCount follows the new base.
-							if(ca795b2ff383931f34e83280d26e353dd.Length==0)
+							if(strSourceBase.Length==0)
 							{
 								int index=srcMboxFiles[i].ToString().IndexOf(Helper.FormatStr(Strings.pipe),3);
 								if(index!=-1)
@@ -97,14 +97,14 @@ namespace DOCXMigrator
 
 						string fileName = String.Empty;
 						// fileName becomes the name without its folder and, after the dot search
-						// below, without its last extension; c4885a886a4ff24ebc8d6084a499263d0
+						// below, without its last extension; strParentFolder
 						// receives the parent folder text.
 						int iLastIndex = srcMboxFiles[i].ToString().LastIndexOf(Path.DirectorySeparatorChar);						
 						if(iLastIndex!=-1)
 						{
 							fileName=srcMboxFiles[i].ToString().Substring(iLastIndex+1);																					
-							c4885a886a4ff24ebc8d6084a499263d0=srcMboxFiles[i].ToString().Substring(0,iLastIndex);
-							string parentName=c4885a886a4ff24ebc8d6084a499263d0;
+							strParentFolder=srcMboxFiles[i].ToString().Substring(0,iLastIndex);
+							string parentName=strParentFolder;
 							// Parent text over 40 characters keeps only its last 40, prefixed with
 							// Strings.code02; for a 55-character parent the first 15 characters
 							// are removed.
@@ -114,7 +114,7 @@ namespace DOCXMigrator
 								parentName=parentName.Remove(0,parentName.Length-40);
 								parentName=Strings.code02 +parentName;
 							}
-							c4885a886a4ff24ebc8d6084a499263d0=parentName;
+							strParentFolder=parentName;
 							
 							iLastIndex=fileName.ToString().LastIndexOf('.');						
 							if(iLastIndex!=-1)
@@ -133,7 +133,7 @@ namespace DOCXMigrator
 							destDir=baseDir;
 							try
 							{
-								destDir=c63a30a9ff39b649de0c82c13cbc5b6b8.Text+Helper.FormatStr(Strings.pipe)+destDir;
+								destDir=tb_Dest.Text+Helper.FormatStr(Strings.pipe)+destDir;
 								if(!Directory.Exists(destDir))
 								{			
 									DirectoryInfo createDest = Directory.CreateDirectory(destDir);
@@ -145,7 +145,7 @@ namespace DOCXMigrator
 						}
 						else
 						{
-							destDir=c63a30a9ff39b649de0c82c13cbc5b6b8.Text;
+							destDir=tb_Dest.Text;
 						}
 						
 						string srcPath;
@@ -199,42 +199,42 @@ namespace DOCXMigrator
 						else
 							cL=i;
 						
-						// Hands the counter, the mode in cc22c02051fcb123a2c630565cc05b1fd, the
+						// Hands the counter, the mode in iOutputFormat, the
 						// mirrored destination folder and the full source path to the
 						// five-argument ReadFolderStructure.
-						ReadFolderStructure(cL,cc22c02051fcb123a2c630565cc05b1fd,destDir,srcMboxFiles[i].ToString(), "");
+						ReadFolderStructure(cL,iOutputFormat,destDir,srcMboxFiles[i].ToString(), "");
 					}		
 					catch(Exception ex)
 					{
 						iFailed=iFailed+1;
 						try
 						{
-							File.AppendAllText(c83852909befa7ead3410ae497bcf2179, srcMboxFiles[i]+": "+ex.Message+Environment.NewLine);
+							File.AppendAllText(strLogPath, srcMboxFiles[i]+": "+ex.Message+Environment.NewLine);
 						}
 						catch{}
 					}
 				}
 
-				// The summary depends on whether c9b82be276c8876636422a990eb3db249 stopped the
+				// The summary depends on whether isStopRequested stopped the
 				// run, counts the files that failed, and always ends with the trimmed output
 				// folder. It is shown after DisplayWindows, followed by an extra notice when
 				// cf69a273b9202c784fc43149a158f16d4 is set.
 				String Msg;
-				if (c9b82be276c8876636422a990eb3db249)
+				if (isStopRequested)
 					Msg=Strings.code03;
 				else 
 					Msg=Strings.code04;
 				if (iFailed>0)
 					Msg=Msg+Strings.code14+iFailed;
 					
-				Msg=Msg+Strings.code05+c63a30a9ff39b649de0c82c13cbc5b6b8.Text.Trim() ;
-				string strDestDirLoc=c63a30a9ff39b649de0c82c13cbc5b6b8.Text;
+				Msg=Msg+Strings.code05+tb_Dest.Text.Trim() ;
+				string strDestDirLoc=tb_Dest.Text;
 				DisplayWindows();
-				DialogResult dr=TopMostMessageBox.Show(Msg, ca8ed4dffc7b1f82f4d95d2e9c5881d92);
+				DialogResult dr=TopMostMessageBox.Show(Msg, strCaption);
 				if(cf69a273b9202c784fc43149a158f16d4)
 				{
 					Msg=Strings.code06;
-					TopMostMessageBox.Show(Msg,ca8ed4dffc7b1f82f4d95d2e9c5881d92);
+					TopMostMessageBox.Show(Msg,strCaption);
 				}	
 						// Strings.code07 is started with the output folder as its argument, only
 						// when that folder exists. The folder is quoted so that its separators and
@@ -277,7 +277,7 @@ namespace DOCXMigrator
 		}
 
 		/// <summary>
-		/// Closing while the thread in c22f2802d27fcd62e301b5ec602dd9ec5 is alive is refused. The
+		/// Closing while the thread in conversionThread is alive is refused. The
 		/// thread is held before its next file while the warning is shown, let go afterwards, and
 		/// the close cancelled.
 		/// </summary>
@@ -290,20 +290,20 @@ namespace DOCXMigrator
 			{
 				try
 				{								
-					if(c22f2802d27fcd62e301b5ec602dd9ec5!=null)
+					if(conversionThread!=null)
 					{										
-						if(c22f2802d27fcd62e301b5ec602dd9ec5.IsAlive)
+						if(conversionThread.IsAlive)
 						{						
-							if(c22f2802d27fcd62e301b5ec602dd9ec5!=null)
+							if(conversionThread!=null)
 								resumeRun.Reset();
 							confirmMessage=Strings.code08;
 				
 							messageButtons=MessageBoxButtons.OK;
 
-							DialogResult dResult=MessageBox.Show(confirmMessage.ToString(),ca8ed4dffc7b1f82f4d95d2e9c5881d92,
+							DialogResult dResult=MessageBox.Show(confirmMessage.ToString(),strCaption,
 								messageButtons,MessageBoxIcon.Exclamation);		
 
-							if(c22f2802d27fcd62e301b5ec602dd9ec5!=null)
+							if(conversionThread!=null)
 								resumeRun.Set();
 	
 							e.Cancel=true;
@@ -322,7 +322,7 @@ namespace DOCXMigrator
 				messageButtons=MessageBoxButtons.YesNo;
 
 			
-				DialogResult dResult1=MessageBox.Show(confirmMessage.ToString(),ca8ed4dffc7b1f82f4d95d2e9c5881d92,
+				DialogResult dResult1=MessageBox.Show(confirmMessage.ToString(),strCaption,
 					messageButtons,MessageBoxIcon.Question);		
 
 				if(dResult1==DialogResult.Yes)
@@ -339,35 +339,35 @@ namespace DOCXMigrator
 
 		private void chkusesamepath_CheckedChanged(object sender, System.EventArgs e)
 		{
-			// Runs only while the check box cfb73e097c6412e36c1677670e048f86d is visible.
-			if (cfb73e097c6412e36c1677670e048f86d.Visible ==true)
+			// Runs only while the check box chkusesamepath is visible.
+			if (chkusesamepath.Visible ==true)
 			{
 				// Checked puts the output beside the source: the part of strSourceDirectory before
 				// its last directory separator, so C:\Data\In gives C:\Data. It also disables
-				// cec5491ac6c083de98d67d5e8ecabe84e.
-				if(cfb73e097c6412e36c1677670e048f86d.Checked)
+				// btn_SelectDestinationPath.
+				if(chkusesamepath.Checked)
 				{	
 					int index=strSourceDirectory.ToString().LastIndexOf(Path.DirectorySeparatorChar);
 					if(index!=-1)
 					{
-						c63a30a9ff39b649de0c82c13cbc5b6b8.Text=strSourceDirectory.Substring(0,index);
+						tb_Dest.Text=strSourceDirectory.Substring(0,index);
 					}
 					else
-						c63a30a9ff39b649de0c82c13cbc5b6b8.Text=strSourceDirectory;
-					c0c3c675208fd0451d6bd924d7f175cf7=Strings.code10;
-					cec5491ac6c083de98d67d5e8ecabe84e.Enabled=false;
+						tb_Dest.Text=strSourceDirectory;
+					strDestinationKind=Strings.code10;
+					btn_SelectDestinationPath.Enabled=false;
 				}
 				else
 				{
 					// Unchecked proposes a Desktop path ending in Strings.code12 and the current
 					// time formatted by Strings.code11, so the name changes with the time, and
-					// re-enables cec5491ac6c083de98d67d5e8ecabe84e.
+					// re-enables btn_SelectDestinationPath.
 					string dt=DateTime.Now.ToString(Strings.code11);
 					String desktopLoc= Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
 					desktopLoc=desktopLoc+Strings.code12+dt;
-					c63a30a9ff39b649de0c82c13cbc5b6b8.Text=desktopLoc;
-					c0c3c675208fd0451d6bd924d7f175cf7=Strings.code10;
-					cec5491ac6c083de98d67d5e8ecabe84e.Enabled=true;
+					tb_Dest.Text=desktopLoc;
+					strDestinationKind=Strings.code10;
+					btn_SelectDestinationPath.Enabled=true;
 				}
 			}
 		}
@@ -377,15 +377,15 @@ namespace DOCXMigrator
 			try
 			{									
 				// Strings.code07 is started only if a file by that name exists, with
-				// c83852909befa7ead3410ae497bcf2179 as its argument. WaitForExit blocks the UI
+				// strLogPath as its argument. WaitForExit blocks the UI
 				// thread until that process ends, and any error is ignored.
 				if(File.Exists(Strings.code07 ))
 				{					
-					Process process=Process.Start(Strings.code07, c83852909befa7ead3410ae497bcf2179);
+					Process process=Process.Start(Strings.code07, strLogPath);
 					process.WaitForExit();
 
-					bool isWindows = c754d7771cbf271f9d4176bd40d380019();
-					bool GetFileType = c11255beeb69c53cd818dfc5da755274c();
+					bool isWindows = IsWindows();
+					bool GetFileType = LogHasExtension();
 				}
 			}
 			catch{}
@@ -402,15 +402,15 @@ namespace DOCXMigrator
 		{
 			try
 			{
-				// Any result but Cancel sets c5a8cc0b630ca2942f79bbcca09465292, which switches
+				// Any result but Cancel sets isFileMode, which switches
 				// FillTree to file-list mode, and shows the folder of the first chosen file in
-				// ca6cc05967f1c859555796109083f9eed. An exception hides
-				// c4d943a0b8c49636d6d05e992fdbffddb.
-				DialogResult openFileDialogBrowseResult=c763e5ac5bdadf95e4dd811dd1a09c178.ShowDialog();
+				// tb_Source. An exception hides
+				// lbl_Wait.
+				DialogResult openFileDialogBrowseResult=openFileDialogBrowse.ShowDialog();
 				if(openFileDialogBrowseResult!=DialogResult.Cancel)
 				{						
-					c5a8cc0b630ca2942f79bbcca09465292=true;					
-					System.String[] fileNames = c763e5ac5bdadf95e4dd811dd1a09c178.FileNames;					
+					isFileMode=true;					
+					System.String[] fileNames = openFileDialogBrowse.FileNames;					
 					System.Int32 size = fileNames.GetLength(0);					
 					if (size>0)
 					{	
@@ -419,7 +419,7 @@ namespace DOCXMigrator
 						if(index!=-1)
 						{
 							string path=fileNames[0].ToString().Substring(0,index);								
-							ca6cc05967f1c859555796109083f9eed.Text=path;
+							tb_Source.Text=path;
 						}
 					}					
 					StartFillTree();
@@ -427,7 +427,7 @@ namespace DOCXMigrator
 			}
 			catch
 			{
-				c4d943a0b8c49636d6d05e992fdbffddb.Visible=false;
+				lbl_Wait.Visible=false;
 			}			
 		}
 
@@ -435,26 +435,26 @@ namespace DOCXMigrator
         public void Add1(TreeNode treeNodes,string strSource,Int32 iImage,Int32 yImage)
 		{			
 			// Runs on the UI thread through Control.Invoke and shows the node text plus
-			// Strings.exclaim in c5775c15675ce87ed4d7d435ff7d48bd9. It leaves the new node in
-			// c94f3d921ad5daba60381db7268008c12, which callers read right after Invoke returns, so
+			// Strings.exclaim in lbl_CurrentNode. It leaves the new node in
+			// addedNode, which callers read right after Invoke returns, so
 			// adds must not overlap.
-			c5775c15675ce87ed4d7d435ff7d48bd9.Text=strSource+ Strings.exclaim;
+			lbl_CurrentNode.Text=strSource+ Strings.exclaim;
             // On an empty tree the node becomes the selected, focused root and treeNodes is
             // ignored, which is why FillTree passes null for the machine-name node. Once a node
             // exists, treeNodes must be a real parent. Key and text are both strSource; the calls
             // here use image 0 for the machine, 2 for folders and 23 for files.
-            if(c8aea27ae26a7a608795baece384d2c88.Nodes.Count==0)
+            if(treeView.Nodes.Count==0)
             {
-                c94f3d921ad5daba60381db7268008c12=c8aea27ae26a7a608795baece384d2c88.Nodes.Add(strSource,strSource,iImage,yImage);		
-                c8aea27ae26a7a608795baece384d2c88.SelectedNode=c8aea27ae26a7a608795baece384d2c88.Nodes[0];
-                c8aea27ae26a7a608795baece384d2c88.Focus();  
+                addedNode=treeView.Nodes.Add(strSource,strSource,iImage,yImage);		
+                treeView.SelectedNode=treeView.Nodes[0];
+                treeView.Focus();  
 
             }
             else
             {                  
-                c94f3d921ad5daba60381db7268008c12=treeNodes.Nodes.Add(strSource,strSource,iImage,yImage);		
+                addedNode=treeNodes.Nodes.Add(strSource,strSource,iImage,yImage);		
             }
-			c8aea27ae26a7a608795baece384d2c88.ExpandAll();			            
+			treeView.ExpandAll();			            
 		}
 		/// <summary>
 		/// Delegate matching Add1, so worker code can call it through Control.Invoke on the tree.
@@ -468,7 +468,7 @@ namespace DOCXMigrator
         /// Adds under treeNodes the files directly in strPath whose names end with one of the
         /// thirteen Strings suffixes. It then adds each subfolder holding such a file anywhere
         /// below it and recurses into that folder with its new node, so folders without a match are
-        /// left out. Every loop polls cc3417b41736f2cbcad2a3ba3a5d531d8, so Cancel stops the walk.
+        /// left out. Every loop polls isFillCancelled, so Cancel stops the walk.
         /// An error in one subfolder skips only that folder, while an error listing strPath ends
         /// this level.
         /// </summary>
@@ -482,7 +482,7 @@ namespace DOCXMigrator
 
                 for (int i = 0; i < strDestinationFiles.Length; i++)
                 {
-                    if (cc3417b41736f2cbcad2a3ba3a5d531d8)
+                    if (isFillCancelled)
                     {
 
                         break;
@@ -514,16 +514,16 @@ namespace DOCXMigrator
 
 
                         // Invoke blocks until Add1 has added the file node on the UI thread.
-                        object objNewInvoke = c8aea27ae26a7a608795baece384d2c88.Invoke(new Add(Add1), new object[] { treeNodes, destFName, 23, 23 });
+                        object objNewInvoke = treeView.Invoke(new Add(Add1), new object[] { treeNodes, destFName, 23, 23 });
 
-                        TreeNode trCurrent = c94f3d921ad5daba60381db7268008c12;
+                        TreeNode trCurrent = addedNode;
                     }
                 }
                 fileName = string.Empty;
                 string[] strDestinationDirs = Directory.GetDirectories(strPath, Strings.starstar, SearchOption.TopDirectoryOnly);
                 for (int i = 0; i < strDestinationDirs.Length; i++)
                 {
-                    if (cc3417b41736f2cbcad2a3ba3a5d531d8)
+                    if (isFillCancelled)
                     {
                         break;
                     }
@@ -546,7 +546,7 @@ namespace DOCXMigrator
                             bool bVal = false;
                             for (int j = 0; j < ChkstrDestinationFiles.Length; j++)
                             {
-                                if (cc3417b41736f2cbcad2a3ba3a5d531d8)
+                                if (isFillCancelled)
                                 {
                                     break;
                                 }
@@ -571,8 +571,8 @@ namespace DOCXMigrator
                             }
                             if (bVal)
                             {
-                                object objNewInvoke = c8aea27ae26a7a608795baece384d2c88.Invoke(new Add(Add1), new object[] { treeNodes, destFName, 2, 2 });
-                                TreeNode trCurrent = c94f3d921ad5daba60381db7268008c12;
+                                object objNewInvoke = treeView.Invoke(new Add(Add1), new object[] { treeNodes, destFName, 2, 2 });
+                                TreeNode trCurrent = addedNode;
                                 ReadFolderStructure(fileName, trCurrent);
                             }
                         }
@@ -589,7 +589,7 @@ namespace DOCXMigrator
         }
         /// <summary>
         /// Builds the source tree on the background thread in one of two modes chosen by
-        /// c5a8cc0b630ca2942f79bbcca09465292. Both modes start with the machine-name root and a
+        /// isFileMode. Both modes start with the machine-name root and a
         /// source-folder node below it, and both end in SortTreenodes. Any exception skips the sort
         /// and leaves the partly built tree.
         /// </summary>
@@ -599,18 +599,18 @@ namespace DOCXMigrator
             try
             {
                 // Folder mode: the tree is read from the path in
-                // ca6cc05967f1c859555796109083f9eed, while the folder node shows
+                // tb_Source, while the folder node shows
                 // strSourceDirectory.
-                if (!c5a8cc0b630ca2942f79bbcca09465292)
+                if (!isFileMode)
                 {
-                    object objInvoke = c8aea27ae26a7a608795baece384d2c88.Invoke(new Add(Add1), new object[] { null, Environment.MachineName, 0, 0 });                                   
+                    object objInvoke = treeView.Invoke(new Add(Add1), new object[] { null, Environment.MachineName, 0, 0 });                                   
                     
-                    TreeNode currNode = c94f3d921ad5daba60381db7268008c12;
-                    object objNewInvoke = c8aea27ae26a7a608795baece384d2c88.Invoke(new Add(Add1), new object[] { currNode, strSourceDirectory, 2, 2 });                    
+                    TreeNode currNode = addedNode;
+                    object objNewInvoke = treeView.Invoke(new Add(Add1), new object[] { currNode, strSourceDirectory, 2, 2 });                    
                     
-                    currNode = c94f3d921ad5daba60381db7268008c12;
+                    currNode = addedNode;
 
-                    ReadFolderStructure(ca6cc05967f1c859555796109083f9eed.Text, currNode);          
+                    ReadFolderStructure(tb_Source.Text, currNode);          
                                                  
                     SortTreenodes();
 
@@ -620,7 +620,7 @@ namespace DOCXMigrator
                     // File mode: strSourceDirectory is reset to the folder of the first chosen
                     // file, and every chosen file is listed flat under that one folder node.
                     string fileName=String.Empty;
-                    System.String[] fileNames = c763e5ac5bdadf95e4dd811dd1a09c178.FileNames;					
+                    System.String[] fileNames = openFileDialogBrowse.FileNames;					
                     System.Int32 size = fileNames.GetLength(0);					
                     if (size>0)
                     {	
@@ -632,12 +632,12 @@ namespace DOCXMigrator
                         {
                             strTmpFname=fileNames[0].ToString().Substring(0,index+1);
                             strSourceDirectory=fileNames[0].ToString().Substring(0,index);
-                            object objInvoke = c8aea27ae26a7a608795baece384d2c88.Invoke(new Add(Add1), new object[] { null, Environment.MachineName, 0, 0 });
+                            object objInvoke = treeView.Invoke(new Add(Add1), new object[] { null, Environment.MachineName, 0, 0 });
 
-                            TreeNode currNode = c94f3d921ad5daba60381db7268008c12;
-                            object objNewInvoke = c8aea27ae26a7a608795baece384d2c88.Invoke(new Add(Add1), new object[] { currNode, strSourceDirectory, 2, 2 });
+                            TreeNode currNode = addedNode;
+                            object objNewInvoke = treeView.Invoke(new Add(Add1), new object[] { currNode, strSourceDirectory, 2, 2 });
 
-                            currNode = c94f3d921ad5daba60381db7268008c12;
+                            currNode = addedNode;
                             
                             for(int i=0;i<size;i++)
                             {
@@ -659,15 +659,15 @@ namespace DOCXMigrator
                                     if(destFileExtn==Strings.mailmsg)
                                         destFName=destFName.Substring(0,destFName.Length-5);
                                 }		
-                                object objNewInvoke1 = c8aea27ae26a7a608795baece384d2c88.Invoke(new Add(Add1), new object[] { currNode, destFName, 23, 23 });    
+                                object objNewInvoke1 = treeView.Invoke(new Add(Add1), new object[] { currNode, destFName, 23, 23 });    
 
                                 
                             }						
                         }
                         // The first chosen file becomes the dialog's FileName and is stored in
-                        // c3b8927aa5efcb2d4998dda127a57d3a8, which SortTreenodes then overwrites.
-                        c763e5ac5bdadf95e4dd811dd1a09c178.FileName = fileNames[0];
-                        c3b8927aa5efcb2d4998dda127a57d3a8=c763e5ac5bdadf95e4dd811dd1a09c178.FileName;
+                        // strTreeRootPath, which SortTreenodes then overwrites.
+                        openFileDialogBrowse.FileName = fileNames[0];
+                        strTreeRootPath=openFileDialogBrowse.FileName;
                         SortTreenodes();	
                     }
                 }       
@@ -679,35 +679,35 @@ namespace DOCXMigrator
         }
 		/// <summary>
 		/// Works only on the UI thread; called from the worker it re-invokes itself synchronously
-		/// through _FillTree. It hides c6059a894869874ae6eb3cbeb8b78ced5 and
-		/// c4d943a0b8c49636d6d05e992fdbffddb and clears the cancel flag, so the next fill starts
+		/// through _FillTree. It hides btn_CancelFill and
+		/// lbl_Wait and clears the cancel flag, so the next fill starts
 		/// uncancelled. After sorting it stores the root's FullPath in
-		/// c3b8927aa5efcb2d4998dda127a57d3a8, or strSourceDirectory when the tree is empty.
+		/// strTreeRootPath, or strSourceDirectory when the tree is empty.
 		/// </summary>
 		private void SortTreenodes()
 		{
 			try
 			{
-				if(!c8aea27ae26a7a608795baece384d2c88.InvokeRequired)
+				if(!treeView.InvokeRequired)
 				{										
 
-					c6059a894869874ae6eb3cbeb8b78ced5.Visible=false;
-					cc3417b41736f2cbcad2a3ba3a5d531d8=false;
-					c4d943a0b8c49636d6d05e992fdbffddb.Visible=false;
-					c8aea27ae26a7a608795baece384d2c88.Sort();
-					if(c8aea27ae26a7a608795baece384d2c88.Nodes.Count>0)
+					btn_CancelFill.Visible=false;
+					isFillCancelled=false;
+					lbl_Wait.Visible=false;
+					treeView.Sort();
+					if(treeView.Nodes.Count>0)
 					{
-						c3b8927aa5efcb2d4998dda127a57d3a8=(c8aea27ae26a7a608795baece384d2c88.Nodes[0].FullPath);						
-						c8aea27ae26a7a608795baece384d2c88.ExpandAll(); 
-						c8aea27ae26a7a608795baece384d2c88.SelectedNode=c8aea27ae26a7a608795baece384d2c88.Nodes[0];
-						bool boolVal=c8aea27ae26a7a608795baece384d2c88.Focus(); 
+						strTreeRootPath=(treeView.Nodes[0].FullPath);						
+						treeView.ExpandAll(); 
+						treeView.SelectedNode=treeView.Nodes[0];
+						bool boolVal=treeView.Focus(); 
 					}		
 					else
 					{
-						c3b8927aa5efcb2d4998dda127a57d3a8=(strSourceDirectory);														
-						c8aea27ae26a7a608795baece384d2c88.ExpandAll(); 
+						strTreeRootPath=(strSourceDirectory);														
+						treeView.ExpandAll(); 
 						
-						bool boolVal=c8aea27ae26a7a608795baece384d2c88.Focus(); 
+						bool boolVal=treeView.Focus(); 
 					}
 					
 				}
@@ -721,16 +721,16 @@ namespace DOCXMigrator
 		}
 		
 		/// <summary>
-		/// Sets cc3417b41736f2cbcad2a3ba3a5d531d8, which ReadFolderStructure polls; answering No
+		/// Sets isFillCancelled, which ReadFolderStructure polls; answering No
 		/// clears it, which also withdraws an earlier Yes not yet seen.
 		/// </summary>
 		private void Cancel(object sender, EventArgs e)
 		{
-			DialogResult result = MessageBox.Show(Strings.msg_cancel_Process, ca8ed4dffc7b1f82f4d95d2e9c5881d92, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+			DialogResult result = MessageBox.Show(Strings.msg_cancel_Process, strCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 			if (result == DialogResult.Yes)
-				cc3417b41736f2cbcad2a3ba3a5d531d8 = true;
+				isFillCancelled = true;
 			else
-				cc3417b41736f2cbcad2a3ba3a5d531d8= false;
+				isFillCancelled= false;
 
 		}
 		
@@ -749,23 +749,23 @@ namespace DOCXMigrator
 		/// </summary>
 		private void StartFillTree()
 		{
-			c8aea27ae26a7a608795baece384d2c88.Nodes.Clear();
-			c4d943a0b8c49636d6d05e992fdbffddb.Visible=true;
-			c6059a894869874ae6eb3cbeb8b78ced5.Visible=true;
+			treeView.Nodes.Clear();
+			lbl_Wait.Visible=true;
+			btn_CancelFill.Visible=true;
 			backgroundWorker1.RunWorkerAsync();
 		}
 
 		/// <summary>
-		/// Adds c13effd63c995b6de13f55ecba99d71f1 as a top-level node, then expands the first top
+		/// Adds desktopNode as a top-level node, then expands the first top
 		/// node and its first child. These are the added node only on an empty tree, and a first
 		/// node without children throws.
 		/// </summary>
 		private void AddStructure()
 		{
-			int nodeIndex = c8aea27ae26a7a608795baece384d2c88.Nodes.Add(c13effd63c995b6de13f55ecba99d71f1);
-			c8aea27ae26a7a608795baece384d2c88.Nodes[0].Expand();
+			int nodeIndex = treeView.Nodes.Add(desktopNode);
+			treeView.Nodes[0].Expand();
 
-			c8aea27ae26a7a608795baece384d2c88.Nodes[0].Nodes[0].Expand();
+			treeView.Nodes[0].Nodes[0].Expand();
 		}
 
 		/// <summary>

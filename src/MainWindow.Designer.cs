@@ -17,36 +17,36 @@ namespace DOCXMigrator
         {
             this.components = new System.ComponentModel.Container();
             this.lbl_Source = new System.Windows.Forms.Label();
-            this.ca6cc05967f1c859555796109083f9eed = new System.Windows.Forms.TextBox();
+            this.tb_Source = new System.Windows.Forms.TextBox();
             this.btn_SelectSource = new System.Windows.Forms.Button();
             this.browseFile = new System.Windows.Forms.Button();
-            this.c8aea27ae26a7a608795baece384d2c88 = new System.Windows.Forms.TreeView();
-            this.c4d943a0b8c49636d6d05e992fdbffddb = new System.Windows.Forms.Label();
-            this.c5775c15675ce87ed4d7d435ff7d48bd9 = new System.Windows.Forms.Label();
-            this.c6059a894869874ae6eb3cbeb8b78ced5 = new System.Windows.Forms.Button();
+            this.treeView = new System.Windows.Forms.TreeView();
+            this.lbl_Wait = new System.Windows.Forms.Label();
+            this.lbl_CurrentNode = new System.Windows.Forms.Label();
+            this.btn_CancelFill = new System.Windows.Forms.Button();
             this.lbl_Format = new System.Windows.Forms.Label();
-            this.ca712ee2add2d60acf0db9b6e4d24a513 = new System.Windows.Forms.ComboBox();
-            this.c45dfd8d924a06582054f45e4ea3e183a = new System.Windows.Forms.Panel();
+            this.cmb_Format = new System.Windows.Forms.ComboBox();
+            this.pnl_PdfOptions = new System.Windows.Forms.Panel();
             this.chkRemoveEmptyPages = new System.Windows.Forms.CheckBox();
             this.lbl_Dest = new System.Windows.Forms.Label();
-            this.c63a30a9ff39b649de0c82c13cbc5b6b8 = new System.Windows.Forms.TextBox();
-            this.cec5491ac6c083de98d67d5e8ecabe84e = new System.Windows.Forms.Button();
-            this.cfb73e097c6412e36c1677670e048f86d = new System.Windows.Forms.CheckBox();
-            this.c10f7f3be014117cb278ac963647725f2 = new System.Windows.Forms.Panel();
-            this.c098e2a433ab71b3100eac54afb38d71f = new System.Windows.Forms.ProgressBar();
-            this.c51d84759569364dceaf5f99c83b9de47 = new System.Windows.Forms.Label();
-            this.cfac1273312fea76784b008f234f2f435 = new System.Windows.Forms.Button();
+            this.tb_Dest = new System.Windows.Forms.TextBox();
+            this.btn_SelectDestinationPath = new System.Windows.Forms.Button();
+            this.chkusesamepath = new System.Windows.Forms.CheckBox();
+            this.pnl_Progress = new System.Windows.Forms.Panel();
+            this.prg_Progress = new System.Windows.Forms.ProgressBar();
+            this.lbl_ProgressLabel = new System.Windows.Forms.Label();
+            this.btnConvert = new System.Windows.Forms.Button();
             this.labelInternetLink = new System.Windows.Forms.LinkLabel();
             this.btnCancel = new System.Windows.Forms.LinkLabel();
             this.btnLicense = new System.Windows.Forms.LinkLabel();
             this.linkLabel2 = new System.Windows.Forms.LinkLabel();
             this.ReadLog = new System.Windows.Forms.Button();
-            this.cca6fbd981858dc96e46ba1684a0c6e37 = new System.Windows.Forms.FolderBrowserDialog();
-            this.ceccf4264f1f029091ec96e13d2bafa17 = new System.Windows.Forms.SaveFileDialog();
-            this.c763e5ac5bdadf95e4dd811dd1a09c178 = new System.Windows.Forms.OpenFileDialog();
+            this.fbd_Dest = new System.Windows.Forms.FolderBrowserDialog();
+            this.sfd_Dest = new System.Windows.Forms.SaveFileDialog();
+            this.openFileDialogBrowse = new System.Windows.Forms.OpenFileDialog();
             this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
-            this.c45dfd8d924a06582054f45e4ea3e183a.SuspendLayout();
-            this.c10f7f3be014117cb278ac963647725f2.SuspendLayout();
+            this.pnl_PdfOptions.SuspendLayout();
+            this.pnl_Progress.SuspendLayout();
             this.SuspendLayout();
             //
             // lbl_Source
@@ -56,12 +56,12 @@ namespace DOCXMigrator
             this.lbl_Source.Name = "lbl_Source";
             this.lbl_Source.Text = "Source:";
             //
-            // ca6cc05967f1c859555796109083f9eed
+            // tb_Source
             //
-            this.ca6cc05967f1c859555796109083f9eed.Location = new System.Drawing.Point(110, 12);
-            this.ca6cc05967f1c859555796109083f9eed.Name = "ca6cc05967f1c859555796109083f9eed";
-            this.ca6cc05967f1c859555796109083f9eed.ReadOnly = true;
-            this.ca6cc05967f1c859555796109083f9eed.Size = new System.Drawing.Size(450, 20);
+            this.tb_Source.Location = new System.Drawing.Point(110, 12);
+            this.tb_Source.Name = "tb_Source";
+            this.tb_Source.ReadOnly = true;
+            this.tb_Source.Size = new System.Drawing.Size(450, 20);
             //
             // btn_SelectSource
             //
@@ -79,40 +79,40 @@ namespace DOCXMigrator
             this.browseFile.Text = "Files...";
             this.browseFile.Click += new System.EventHandler(this.browseFile_Click);
             //
-            // c8aea27ae26a7a608795baece384d2c88
+            // treeView
             //
-            this.c8aea27ae26a7a608795baece384d2c88.CheckBoxes = true;
-            this.c8aea27ae26a7a608795baece384d2c88.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
-            this.c8aea27ae26a7a608795baece384d2c88.Location = new System.Drawing.Point(12, 42);
-            this.c8aea27ae26a7a608795baece384d2c88.Name = "c8aea27ae26a7a608795baece384d2c88";
-            this.c8aea27ae26a7a608795baece384d2c88.PathSeparator = Strings.pipe;
-            this.c8aea27ae26a7a608795baece384d2c88.Size = new System.Drawing.Size(733, 300);
-            this.c8aea27ae26a7a608795baece384d2c88.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterCheck);
-            this.c8aea27ae26a7a608795baece384d2c88.AfterExpand += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterExpand);
-            this.c8aea27ae26a7a608795baece384d2c88.DrawNode += new System.Windows.Forms.DrawTreeNodeEventHandler(this.treeView_DrawNode);
+            this.treeView.CheckBoxes = true;
+            this.treeView.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
+            this.treeView.Location = new System.Drawing.Point(12, 42);
+            this.treeView.Name = "treeView";
+            this.treeView.PathSeparator = Strings.pipe;
+            this.treeView.Size = new System.Drawing.Size(733, 300);
+            this.treeView.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterCheck);
+            this.treeView.AfterExpand += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterExpand);
+            this.treeView.DrawNode += new System.Windows.Forms.DrawTreeNodeEventHandler(this.treeView_DrawNode);
             //
-            // c4d943a0b8c49636d6d05e992fdbffddb
+            // lbl_Wait
             //
-            this.c4d943a0b8c49636d6d05e992fdbffddb.AutoSize = true;
-            this.c4d943a0b8c49636d6d05e992fdbffddb.Location = new System.Drawing.Point(12, 350);
-            this.c4d943a0b8c49636d6d05e992fdbffddb.Name = "c4d943a0b8c49636d6d05e992fdbffddb";
-            this.c4d943a0b8c49636d6d05e992fdbffddb.Text = "Reading the source, please wait...";
-            this.c4d943a0b8c49636d6d05e992fdbffddb.Visible = false;
+            this.lbl_Wait.AutoSize = true;
+            this.lbl_Wait.Location = new System.Drawing.Point(12, 350);
+            this.lbl_Wait.Name = "lbl_Wait";
+            this.lbl_Wait.Text = "Reading the source, please wait...";
+            this.lbl_Wait.Visible = false;
             //
-            // c5775c15675ce87ed4d7d435ff7d48bd9
+            // lbl_CurrentNode
             //
-            this.c5775c15675ce87ed4d7d435ff7d48bd9.AutoSize = true;
-            this.c5775c15675ce87ed4d7d435ff7d48bd9.Location = new System.Drawing.Point(250, 350);
-            this.c5775c15675ce87ed4d7d435ff7d48bd9.Name = "c5775c15675ce87ed4d7d435ff7d48bd9";
+            this.lbl_CurrentNode.AutoSize = true;
+            this.lbl_CurrentNode.Location = new System.Drawing.Point(250, 350);
+            this.lbl_CurrentNode.Name = "lbl_CurrentNode";
             //
-            // c6059a894869874ae6eb3cbeb8b78ced5
+            // btn_CancelFill
             //
-            this.c6059a894869874ae6eb3cbeb8b78ced5.Location = new System.Drawing.Point(660, 345);
-            this.c6059a894869874ae6eb3cbeb8b78ced5.Name = "c6059a894869874ae6eb3cbeb8b78ced5";
-            this.c6059a894869874ae6eb3cbeb8b78ced5.Size = new System.Drawing.Size(85, 24);
-            this.c6059a894869874ae6eb3cbeb8b78ced5.Text = "Cancel";
-            this.c6059a894869874ae6eb3cbeb8b78ced5.Visible = false;
-            this.c6059a894869874ae6eb3cbeb8b78ced5.Click += new System.EventHandler(this.Cancel);
+            this.btn_CancelFill.Location = new System.Drawing.Point(660, 345);
+            this.btn_CancelFill.Name = "btn_CancelFill";
+            this.btn_CancelFill.Size = new System.Drawing.Size(85, 24);
+            this.btn_CancelFill.Text = "Cancel";
+            this.btn_CancelFill.Visible = false;
+            this.btn_CancelFill.Click += new System.EventHandler(this.Cancel);
             //
             // lbl_Format
             //
@@ -121,24 +121,24 @@ namespace DOCXMigrator
             this.lbl_Format.Name = "lbl_Format";
             this.lbl_Format.Text = "Output format:";
             //
-            // ca712ee2add2d60acf0db9b6e4d24a513
+            // cmb_Format
             //
-            this.ca712ee2add2d60acf0db9b6e4d24a513.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.ca712ee2add2d60acf0db9b6e4d24a513.Items.AddRange(new object[] {
+            this.cmb_Format.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmb_Format.Items.AddRange(new object[] {
             "PDF", "DOCX", "RTF", "VSDX", "VSD", "VSSX", "EMF", "EMZ", "DXF", "XML", "JPEG",
             "PNG", "GIF", "BMP", "TIFF", "JSON", "HTML", "PRINTER", "ODG", "OTG", "SVG", "XPS"});
-            this.ca712ee2add2d60acf0db9b6e4d24a513.Location = new System.Drawing.Point(110, 380);
-            this.ca712ee2add2d60acf0db9b6e4d24a513.Name = "ca712ee2add2d60acf0db9b6e4d24a513";
-            this.ca712ee2add2d60acf0db9b6e4d24a513.Size = new System.Drawing.Size(200, 21);
-            this.ca712ee2add2d60acf0db9b6e4d24a513.SelectedIndexChanged += new System.EventHandler(this.btn_Clear_Click);
+            this.cmb_Format.Location = new System.Drawing.Point(110, 380);
+            this.cmb_Format.Name = "cmb_Format";
+            this.cmb_Format.Size = new System.Drawing.Size(200, 21);
+            this.cmb_Format.SelectedIndexChanged += new System.EventHandler(this.btn_Clear_Click);
             //
-            // c45dfd8d924a06582054f45e4ea3e183a
+            // pnl_PdfOptions
             //
-            this.c45dfd8d924a06582054f45e4ea3e183a.Controls.Add(this.chkRemoveEmptyPages);
-            this.c45dfd8d924a06582054f45e4ea3e183a.Location = new System.Drawing.Point(330, 376);
-            this.c45dfd8d924a06582054f45e4ea3e183a.Name = "c45dfd8d924a06582054f45e4ea3e183a";
-            this.c45dfd8d924a06582054f45e4ea3e183a.Size = new System.Drawing.Size(230, 28);
-            this.c45dfd8d924a06582054f45e4ea3e183a.Visible = false;
+            this.pnl_PdfOptions.Controls.Add(this.chkRemoveEmptyPages);
+            this.pnl_PdfOptions.Location = new System.Drawing.Point(330, 376);
+            this.pnl_PdfOptions.Name = "pnl_PdfOptions";
+            this.pnl_PdfOptions.Size = new System.Drawing.Size(230, 28);
+            this.pnl_PdfOptions.Visible = false;
             //
             // chkRemoveEmptyPages
             //
@@ -154,57 +154,57 @@ namespace DOCXMigrator
             this.lbl_Dest.Name = "lbl_Dest";
             this.lbl_Dest.Text = "Destination:";
             //
-            // c63a30a9ff39b649de0c82c13cbc5b6b8
+            // tb_Dest
             //
-            this.c63a30a9ff39b649de0c82c13cbc5b6b8.Location = new System.Drawing.Point(110, 412);
-            this.c63a30a9ff39b649de0c82c13cbc5b6b8.Name = "c63a30a9ff39b649de0c82c13cbc5b6b8";
-            this.c63a30a9ff39b649de0c82c13cbc5b6b8.Size = new System.Drawing.Size(450, 20);
+            this.tb_Dest.Location = new System.Drawing.Point(110, 412);
+            this.tb_Dest.Name = "tb_Dest";
+            this.tb_Dest.Size = new System.Drawing.Size(450, 20);
             //
-            // cec5491ac6c083de98d67d5e8ecabe84e
+            // btn_SelectDestinationPath
             //
-            this.cec5491ac6c083de98d67d5e8ecabe84e.Location = new System.Drawing.Point(570, 410);
-            this.cec5491ac6c083de98d67d5e8ecabe84e.Name = "cec5491ac6c083de98d67d5e8ecabe84e";
-            this.cec5491ac6c083de98d67d5e8ecabe84e.Size = new System.Drawing.Size(85, 24);
-            this.cec5491ac6c083de98d67d5e8ecabe84e.Text = "Browse...";
-            this.cec5491ac6c083de98d67d5e8ecabe84e.Click += new System.EventHandler(this.btn_SelectDestinationPath_Click_1);
+            this.btn_SelectDestinationPath.Location = new System.Drawing.Point(570, 410);
+            this.btn_SelectDestinationPath.Name = "btn_SelectDestinationPath";
+            this.btn_SelectDestinationPath.Size = new System.Drawing.Size(85, 24);
+            this.btn_SelectDestinationPath.Text = "Browse...";
+            this.btn_SelectDestinationPath.Click += new System.EventHandler(this.btn_SelectDestinationPath_Click_1);
             //
-            // cfb73e097c6412e36c1677670e048f86d
+            // chkusesamepath
             //
-            this.cfb73e097c6412e36c1677670e048f86d.AutoSize = true;
-            this.cfb73e097c6412e36c1677670e048f86d.Location = new System.Drawing.Point(110, 440);
-            this.cfb73e097c6412e36c1677670e048f86d.Name = "cfb73e097c6412e36c1677670e048f86d";
-            this.cfb73e097c6412e36c1677670e048f86d.Text = "Same folder as the source";
-            this.cfb73e097c6412e36c1677670e048f86d.CheckedChanged += new System.EventHandler(this.chkusesamepath_CheckedChanged);
+            this.chkusesamepath.AutoSize = true;
+            this.chkusesamepath.Location = new System.Drawing.Point(110, 440);
+            this.chkusesamepath.Name = "chkusesamepath";
+            this.chkusesamepath.Text = "Same folder as the source";
+            this.chkusesamepath.CheckedChanged += new System.EventHandler(this.chkusesamepath_CheckedChanged);
             //
-            // c10f7f3be014117cb278ac963647725f2
+            // pnl_Progress
             //
-            this.c10f7f3be014117cb278ac963647725f2.Controls.Add(this.c098e2a433ab71b3100eac54afb38d71f);
-            this.c10f7f3be014117cb278ac963647725f2.Controls.Add(this.c51d84759569364dceaf5f99c83b9de47);
-            this.c10f7f3be014117cb278ac963647725f2.Location = new System.Drawing.Point(12, 472);
-            this.c10f7f3be014117cb278ac963647725f2.Name = "c10f7f3be014117cb278ac963647725f2";
-            this.c10f7f3be014117cb278ac963647725f2.Size = new System.Drawing.Size(640, 50);
+            this.pnl_Progress.Controls.Add(this.prg_Progress);
+            this.pnl_Progress.Controls.Add(this.lbl_ProgressLabel);
+            this.pnl_Progress.Location = new System.Drawing.Point(12, 472);
+            this.pnl_Progress.Name = "pnl_Progress";
+            this.pnl_Progress.Size = new System.Drawing.Size(640, 50);
             //
-            // c098e2a433ab71b3100eac54afb38d71f
+            // prg_Progress
             //
-            this.c098e2a433ab71b3100eac54afb38d71f.Location = new System.Drawing.Point(0, 0);
-            this.c098e2a433ab71b3100eac54afb38d71f.Name = "c098e2a433ab71b3100eac54afb38d71f";
-            this.c098e2a433ab71b3100eac54afb38d71f.Size = new System.Drawing.Size(640, 20);
-            this.c098e2a433ab71b3100eac54afb38d71f.Visible = false;
+            this.prg_Progress.Location = new System.Drawing.Point(0, 0);
+            this.prg_Progress.Name = "prg_Progress";
+            this.prg_Progress.Size = new System.Drawing.Size(640, 20);
+            this.prg_Progress.Visible = false;
             //
-            // c51d84759569364dceaf5f99c83b9de47
+            // lbl_ProgressLabel
             //
-            this.c51d84759569364dceaf5f99c83b9de47.AutoSize = true;
-            this.c51d84759569364dceaf5f99c83b9de47.Location = new System.Drawing.Point(0, 28);
-            this.c51d84759569364dceaf5f99c83b9de47.Name = "c51d84759569364dceaf5f99c83b9de47";
-            this.c51d84759569364dceaf5f99c83b9de47.Visible = false;
+            this.lbl_ProgressLabel.AutoSize = true;
+            this.lbl_ProgressLabel.Location = new System.Drawing.Point(0, 28);
+            this.lbl_ProgressLabel.Name = "lbl_ProgressLabel";
+            this.lbl_ProgressLabel.Visible = false;
             //
-            // cfac1273312fea76784b008f234f2f435
+            // btnConvert
             //
-            this.cfac1273312fea76784b008f234f2f435.Location = new System.Drawing.Point(660, 472);
-            this.cfac1273312fea76784b008f234f2f435.Name = "cfac1273312fea76784b008f234f2f435";
-            this.cfac1273312fea76784b008f234f2f435.Size = new System.Drawing.Size(85, 30);
-            this.cfac1273312fea76784b008f234f2f435.Text = "Convert";
-            this.cfac1273312fea76784b008f234f2f435.Click += new System.EventHandler(this.btnRunConcatenate_Click);
+            this.btnConvert.Location = new System.Drawing.Point(660, 472);
+            this.btnConvert.Name = "btnConvert";
+            this.btnConvert.Size = new System.Drawing.Size(85, 30);
+            this.btnConvert.Text = "Convert";
+            this.btnConvert.Click += new System.EventHandler(this.btnRunConcatenate_Click);
             //
             // labelInternetLink
             //
@@ -246,10 +246,10 @@ namespace DOCXMigrator
             this.ReadLog.Text = "Read log";
             this.ReadLog.Click += new System.EventHandler(this.ReadLog_Click);
             //
-            // c763e5ac5bdadf95e4dd811dd1a09c178
+            // openFileDialogBrowse
             //
-            this.c763e5ac5bdadf95e4dd811dd1a09c178.Filter = "Visio drawings|*.vsd;*.vsdx;*.vsdm;*.vss;*.vssx;*.vssm;*.vst;*.vstx;*.vstm;*.vdx;*.vsx;*.vtx;*.vdw|All files|*.*";
-            this.c763e5ac5bdadf95e4dd811dd1a09c178.Multiselect = true;
+            this.openFileDialogBrowse.Filter = "Visio drawings|*.vsd;*.vsdx;*.vsdm;*.vss;*.vssx;*.vssm;*.vst;*.vstx;*.vstm;*.vdx;*.vsx;*.vtx;*.vdw|All files|*.*";
+            this.openFileDialogBrowse.Multiselect = true;
             //
             // backgroundWorker1
             //
@@ -259,22 +259,22 @@ namespace DOCXMigrator
             //
             this.ClientSize = new System.Drawing.Size(760, 570);
             this.Controls.Add(this.lbl_Source);
-            this.Controls.Add(this.ca6cc05967f1c859555796109083f9eed);
+            this.Controls.Add(this.tb_Source);
             this.Controls.Add(this.btn_SelectSource);
             this.Controls.Add(this.browseFile);
-            this.Controls.Add(this.c8aea27ae26a7a608795baece384d2c88);
-            this.Controls.Add(this.c4d943a0b8c49636d6d05e992fdbffddb);
-            this.Controls.Add(this.c5775c15675ce87ed4d7d435ff7d48bd9);
-            this.Controls.Add(this.c6059a894869874ae6eb3cbeb8b78ced5);
+            this.Controls.Add(this.treeView);
+            this.Controls.Add(this.lbl_Wait);
+            this.Controls.Add(this.lbl_CurrentNode);
+            this.Controls.Add(this.btn_CancelFill);
             this.Controls.Add(this.lbl_Format);
-            this.Controls.Add(this.ca712ee2add2d60acf0db9b6e4d24a513);
-            this.Controls.Add(this.c45dfd8d924a06582054f45e4ea3e183a);
+            this.Controls.Add(this.cmb_Format);
+            this.Controls.Add(this.pnl_PdfOptions);
             this.Controls.Add(this.lbl_Dest);
-            this.Controls.Add(this.c63a30a9ff39b649de0c82c13cbc5b6b8);
-            this.Controls.Add(this.cec5491ac6c083de98d67d5e8ecabe84e);
-            this.Controls.Add(this.cfb73e097c6412e36c1677670e048f86d);
-            this.Controls.Add(this.c10f7f3be014117cb278ac963647725f2);
-            this.Controls.Add(this.cfac1273312fea76784b008f234f2f435);
+            this.Controls.Add(this.tb_Dest);
+            this.Controls.Add(this.btn_SelectDestinationPath);
+            this.Controls.Add(this.chkusesamepath);
+            this.Controls.Add(this.pnl_Progress);
+            this.Controls.Add(this.btnConvert);
             this.Controls.Add(this.labelInternetLink);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnLicense);
@@ -284,42 +284,42 @@ namespace DOCXMigrator
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Drawing Converter";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainWindow_Closing);
-            this.c45dfd8d924a06582054f45e4ea3e183a.ResumeLayout(false);
-            this.c45dfd8d924a06582054f45e4ea3e183a.PerformLayout();
-            this.c10f7f3be014117cb278ac963647725f2.ResumeLayout(false);
-            this.c10f7f3be014117cb278ac963647725f2.PerformLayout();
+            this.pnl_PdfOptions.ResumeLayout(false);
+            this.pnl_PdfOptions.PerformLayout();
+            this.pnl_Progress.ResumeLayout(false);
+            this.pnl_Progress.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
         private System.Windows.Forms.Label lbl_Source;
-        private System.Windows.Forms.TextBox ca6cc05967f1c859555796109083f9eed;
+        private System.Windows.Forms.TextBox tb_Source;
         private System.Windows.Forms.Button btn_SelectSource;
         private System.Windows.Forms.Button browseFile;
-        private System.Windows.Forms.TreeView c8aea27ae26a7a608795baece384d2c88;
-        private System.Windows.Forms.Label c4d943a0b8c49636d6d05e992fdbffddb;
-        private System.Windows.Forms.Label c5775c15675ce87ed4d7d435ff7d48bd9;
-        private System.Windows.Forms.Button c6059a894869874ae6eb3cbeb8b78ced5;
+        private System.Windows.Forms.TreeView treeView;
+        private System.Windows.Forms.Label lbl_Wait;
+        private System.Windows.Forms.Label lbl_CurrentNode;
+        private System.Windows.Forms.Button btn_CancelFill;
         private System.Windows.Forms.Label lbl_Format;
-        private System.Windows.Forms.ComboBox ca712ee2add2d60acf0db9b6e4d24a513;
-        private System.Windows.Forms.Panel c45dfd8d924a06582054f45e4ea3e183a;
+        private System.Windows.Forms.ComboBox cmb_Format;
+        private System.Windows.Forms.Panel pnl_PdfOptions;
         private System.Windows.Forms.CheckBox chkRemoveEmptyPages;
         private System.Windows.Forms.Label lbl_Dest;
-        private System.Windows.Forms.TextBox c63a30a9ff39b649de0c82c13cbc5b6b8;
-        private System.Windows.Forms.Button cec5491ac6c083de98d67d5e8ecabe84e;
-        private System.Windows.Forms.CheckBox cfb73e097c6412e36c1677670e048f86d;
-        private System.Windows.Forms.Panel c10f7f3be014117cb278ac963647725f2;
-        private System.Windows.Forms.ProgressBar c098e2a433ab71b3100eac54afb38d71f;
-        private System.Windows.Forms.Label c51d84759569364dceaf5f99c83b9de47;
-        private System.Windows.Forms.Button cfac1273312fea76784b008f234f2f435;
+        private System.Windows.Forms.TextBox tb_Dest;
+        private System.Windows.Forms.Button btn_SelectDestinationPath;
+        private System.Windows.Forms.CheckBox chkusesamepath;
+        private System.Windows.Forms.Panel pnl_Progress;
+        private System.Windows.Forms.ProgressBar prg_Progress;
+        private System.Windows.Forms.Label lbl_ProgressLabel;
+        private System.Windows.Forms.Button btnConvert;
         private System.Windows.Forms.LinkLabel labelInternetLink;
         private System.Windows.Forms.LinkLabel btnCancel;
         private System.Windows.Forms.LinkLabel btnLicense;
         private System.Windows.Forms.LinkLabel linkLabel2;
         private System.Windows.Forms.Button ReadLog;
-        private System.Windows.Forms.FolderBrowserDialog cca6fbd981858dc96e46ba1684a0c6e37;
-        private System.Windows.Forms.SaveFileDialog ceccf4264f1f029091ec96e13d2bafa17;
-        private System.Windows.Forms.OpenFileDialog c763e5ac5bdadf95e4dd811dd1a09c178;
+        private System.Windows.Forms.FolderBrowserDialog fbd_Dest;
+        private System.Windows.Forms.SaveFileDialog sfd_Dest;
+        private System.Windows.Forms.OpenFileDialog openFileDialogBrowse;
         private System.ComponentModel.BackgroundWorker backgroundWorker1;
     }
 }

@@ -2,7 +2,7 @@
  * Event handlers for the converter's main window: picking a source folder, picking or defaulting
  * an output path, filling a folder tree on demand, and showing status text and a progress bar. The
  * source handler stores the chosen path in strSourceDirectory, which btn_Clear_Click later reads.
- * The index kept in cc22c02051fcb123a2c630565cc05b1fd decides whether the destination is a folder
+ * The index kept in iOutputFormat decides whether the destination is a folder
  * or a single save file. FnVisRedraw, FnProgressBarUpdate and DisableControls can be called from a
  * worker thread because they re-enter themselves on the UI thread through Invoke. SetLicense
  * applies the Aspose.Diagram licence from a Base64 constant held in code.
@@ -29,25 +29,23 @@ namespace DOCXMigrator
         private string strProductName = "Drawing Converter";
         private bool isAddDiscliamer = true;
         private List<string> srcMboxFiles = new List<string>();
-        private PdfFocus c20c66ebac5fbf22e7ba4eab6c6b2d942;
-        // The converting code's name for the instance that BuildMigratorVersionInfo creates.
-        private PdfFocus pdfFocus { get { return c20c66ebac5fbf22e7ba4eab6c6b2d942; } }
-        private bool c5a8cc0b630ca2942f79bbcca09465292;
-        private bool c9b82be276c8876636422a990eb3db249;
-        private bool cc3417b41736f2cbcad2a3ba3a5d531d8;
+        private PdfFocus pdfFocus;
+        private bool isFileMode;
+        private bool isStopRequested;
+        private bool isFillCancelled;
         private bool cf69a273b9202c784fc43149a158f16d4 = true;
-        private int cc22c02051fcb123a2c630565cc05b1fd;
-        private string c0c3c675208fd0451d6bd924d7f175cf7 = "";
-        private string c3b8927aa5efcb2d4998dda127a57d3a8;
-        private string c4885a886a4ff24ebc8d6084a499263d0;
-        private string c83852909befa7ead3410ae497bcf2179 = Path.Combine(Application.StartupPath, "log.txt");
-        private string ca795b2ff383931f34e83280d26e353dd;
-        private string ca8ed4dffc7b1f82f4d95d2e9c5881d92 = "Drawing Converter";
-        private Thread c22f2802d27fcd62e301b5ec602dd9ec5;
+        private int iOutputFormat;
+        private string strDestinationKind = "";
+        private string strTreeRootPath;
+        private string strParentFolder;
+        private string strLogPath = Path.Combine(Application.StartupPath, "log.txt");
+        private string strSourceBase;
+        private string strCaption = "Drawing Converter";
+        private Thread conversionThread;
         // Open unless MainWindow_Closing holds the conversion thread between two files.
         private ManualResetEvent resumeRun = new ManualResetEvent(true);
-        private TreeNode c13effd63c995b6de13f55ecba99d71f1;
-        private TreeNode c94f3d921ad5daba60381db7268008c12;
+        private TreeNode desktopNode;
+        private TreeNode addedNode;
 
         private delegate void LogDelegate(int value);
         private delegate void BoolDelegate();
@@ -55,9 +53,9 @@ namespace DOCXMigrator
         public MainWindow()
         {
             InitializeComponent();
-            c13effd63c995b6de13f55ecba99d71f1 = new TreeNode("DESKTOP_NODE_TEXT", 2, 2);
-            c13effd63c995b6de13f55ecba99d71f1.Tag = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-            c13effd63c995b6de13f55ecba99d71f1.Nodes.Add(null, "DUMMY_NODE_TEXT", 2, 2);
+            desktopNode = new TreeNode("DESKTOP_NODE_TEXT", 2, 2);
+            desktopNode.Tag = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+            desktopNode.Nodes.Add(null, "DUMMY_NODE_TEXT", 2, 2);
             SetLicense();
             ResetToDefaults();
             try
@@ -86,8 +84,8 @@ namespace DOCXMigrator
 
         /// <summary>
         /// Shows a folder picker owned by this window. On confirmation the chosen path goes into
-        /// ca6cc05967f1c859555796109083f9eed.Text and strSourceDirectory, and
-        /// c5a8cc0b630ca2942f79bbcca09465292 is reset to false. Cancelling changes nothing, so the
+        /// tb_Source.Text and strSourceDirectory, and
+        /// isFileMode is reset to false. Cancelling changes nothing, so the
         /// previous source stays in place.
         /// </summary>
         private void btn_SelectSource_Click(object sender, EventArgs e)
@@ -98,9 +96,9 @@ namespace DOCXMigrator
 
                 if (selectForm.ShowDialog(this.Handle))
                 {
-                    ca6cc05967f1c859555796109083f9eed.Text = selectForm.FileName;
+                    tb_Source.Text = selectForm.FileName;
 
-                    c5a8cc0b630ca2942f79bbcca09465292 = false;
+                    isFileMode = false;
                     // btn_Clear_Click reads this value to build a destination beside the source,
                     // so it must hold the full folder path.
                     strSourceDirectory = selectForm.FileName;
@@ -111,9 +109,9 @@ namespace DOCXMigrator
             }
             catch
             {
-                // Any exception from the dialog hides c4d943a0b8c49636d6d05e992fdbffddb and leaves
+                // Any exception from the dialog hides lbl_Wait and leaves
                 // both the source text and strSourceDirectory as they were.
-                this.c4d943a0b8c49636d6d05e992fdbffddb.Visible = false;
+                this.lbl_Wait.Visible = false;
                 return;
             }
         }
@@ -124,30 +122,30 @@ namespace DOCXMigrator
 
         /// <summary>
         /// Convert: the ticked file nodes become srcMboxFiles and a thread converts them. Pressed
-        /// while that thread runs, the button sets c9b82be276c8876636422a990eb3db249 instead, so
+        /// while that thread runs, the button sets isStopRequested instead, so
         /// the run stops before its next file.
         /// </summary>
         private void btnRunConcatenate_Click(object sender, EventArgs e)
         {
-            if (c22f2802d27fcd62e301b5ec602dd9ec5 != null && c22f2802d27fcd62e301b5ec602dd9ec5.IsAlive)
+            if (conversionThread != null && conversionThread.IsAlive)
             {
-                c9b82be276c8876636422a990eb3db249 = true;
+                isStopRequested = true;
                 return;
             }
             srcMboxFiles.Clear();
-            AddCheckedFiles(c8aea27ae26a7a608795baece384d2c88.Nodes);
+            AddCheckedFiles(treeView.Nodes);
             if (srcMboxFiles.Count == 0)
             {
                 FnProgressBarUpdate(-1);
                 return;
             }
-            c098e2a433ab71b3100eac54afb38d71f.Maximum = srcMboxFiles.Count;
-            ca712ee2add2d60acf0db9b6e4d24a513.Enabled = false;
-            c63a30a9ff39b649de0c82c13cbc5b6b8.Enabled = false;
-            cec5491ac6c083de98d67d5e8ecabe84e.Enabled = false;
-            cfac1273312fea76784b008f234f2f435.Text = "Stop";
-            c22f2802d27fcd62e301b5ec602dd9ec5 = new Thread(BuildMigratorVersionInfo);
-            c22f2802d27fcd62e301b5ec602dd9ec5.Start();
+            prg_Progress.Maximum = srcMboxFiles.Count;
+            cmb_Format.Enabled = false;
+            tb_Dest.Enabled = false;
+            btn_SelectDestinationPath.Enabled = false;
+            btnConvert.Text = "Stop";
+            conversionThread = new Thread(BuildMigratorVersionInfo);
+            conversionThread.Start();
         }
 
         /// <summary>
@@ -160,7 +158,7 @@ namespace DOCXMigrator
             {
                 if (node.Checked && node.ImageIndex == 23)
                 {
-                    srcMboxFiles.Add(node.FullPath.Substring(node.FullPath.IndexOf(c8aea27ae26a7a608795baece384d2c88.PathSeparator) + 1));
+                    srcMboxFiles.Add(node.FullPath.Substring(node.FullPath.IndexOf(treeView.PathSeparator) + 1));
                 }
                 AddCheckedFiles(node.Nodes);
             }
@@ -294,12 +292,12 @@ namespace DOCXMigrator
             {
             }
 
-            // Widens c8aea27ae26a7a608795baece384d2c88 so the longest child name fits. The width
+            // Widens treeView so the longest child name fits. The width
             // starts at the current client width, so it can grow but never shrink. For example, a
             // width of 200 and a child whose right edge is at 260 gives 260.
             try
             {
-                int maxWidth = c8aea27ae26a7a608795baece384d2c88.ClientSize.Width;
+                int maxWidth = treeView.ClientSize.Width;
                 if (e.Node.Nodes != null)
                 {
                     foreach (TreeNode childNode in e.Node.Nodes)
@@ -307,7 +305,7 @@ namespace DOCXMigrator
                         maxWidth = Math.Max(maxWidth, childNode.Bounds.Right);
                     }
                 }
-                c8aea27ae26a7a608795baece384d2c88.ClientSize = new Size(maxWidth, c8aea27ae26a7a608795baece384d2c88.ClientSize.Height);
+                treeView.ClientSize = new Size(maxWidth, treeView.ClientSize.Height);
             }
             catch
             {
@@ -465,38 +463,38 @@ namespace DOCXMigrator
         }
 
         /// <summary>
-        /// Resets the destination. The text box is cleared, cec5491ac6c083de98d67d5e8ecabe84e is
-        /// enabled, cfb73e097c6412e36c1677670e048f86d is unchecked, and the current output-format
-        /// index is copied into cc22c02051fcb123a2c630565cc05b1fd.
-        /// c45dfd8d924a06582054f45e4ea3e183a is hidden first and shown again only on the desktop
+        /// Resets the destination. The text box is cleared, btn_SelectDestinationPath is
+        /// enabled, chkusesamepath is unchecked, and the current output-format
+        /// index is copied into iOutputFormat.
+        /// pnl_PdfOptions is hidden first and shown again only on the desktop
         /// path when that index is 0.
         /// </summary>
         private void btn_Clear_Click(object sender, EventArgs e)
         {
-            c63a30a9ff39b649de0c82c13cbc5b6b8.Text = "";
-            cec5491ac6c083de98d67d5e8ecabe84e.Enabled = true;
-            cfb73e097c6412e36c1677670e048f86d.Checked = false;
-            cc22c02051fcb123a2c630565cc05b1fd = ca712ee2add2d60acf0db9b6e4d24a513.SelectedIndex;
+            tb_Dest.Text = "";
+            btn_SelectDestinationPath.Enabled = true;
+            chkusesamepath.Checked = false;
+            iOutputFormat = cmb_Format.SelectedIndex;
 
-            c45dfd8d924a06582054f45e4ea3e183a.Visible = false;
-            // When cfb73e097c6412e36c1677670e048f86d is checked, the destination becomes the
+            pnl_PdfOptions.Visible = false;
+            // When chkusesamepath is checked, the destination becomes the
             // source's parent folder: C:\Data\Diagrams gives C:\Data. A path with no separator is
-            // used unchanged. This branch also disables cec5491ac6c083de98d67d5e8ecabe84e, so the
+            // used unchanged. This branch also disables btn_SelectDestinationPath, so the
             // destination cannot be edited.
-            if (cfb73e097c6412e36c1677670e048f86d.Checked == true)
+            if (chkusesamepath.Checked == true)
             {
                 // Calling ToString on a null strSourceDirectory throws a NullReferenceException.
                 // That happens here if no source has been chosen yet.
                 int lastIndex = strSourceDirectory.ToString().LastIndexOf(Path.DirectorySeparatorChar);
                 if (lastIndex != -1)
                 {
-                    c63a30a9ff39b649de0c82c13cbc5b6b8.Text = strSourceDirectory.Substring(0, lastIndex);
+                    tb_Dest.Text = strSourceDirectory.Substring(0, lastIndex);
                 }
                 else
-                    c63a30a9ff39b649de0c82c13cbc5b6b8.Text = strSourceDirectory;
+                    tb_Dest.Text = strSourceDirectory;
 
-                 c0c3c675208fd0451d6bd924d7f175cf7 = "";
-                cec5491ac6c083de98d67d5e8ecabe84e.Enabled = false;
+                 strDestinationKind = "";
+                btn_SelectDestinationPath.Enabled = false;
             }
             else
             {
@@ -516,13 +514,13 @@ namespace DOCXMigrator
                 
 
                 // Only the path is built here; the folder is not created.
-                // c0c3c675208fd0451d6bd924d7f175cf7 is set empty, as on every folder-type
+                // strDestinationKind is set empty, as on every folder-type
                 // destination.
-                c63a30a9ff39b649de0c82c13cbc5b6b8.Text =  sFileName;
-                c0c3c675208fd0451d6bd924d7f175cf7 = "";
-                if (cc22c02051fcb123a2c630565cc05b1fd == 0)
+                tb_Dest.Text =  sFileName;
+                strDestinationKind = "";
+                if (iOutputFormat == 0)
                 {
-                    c45dfd8d924a06582054f45e4ea3e183a.Visible = true;
+                    pnl_PdfOptions.Visible = true;
                 }
 
             }
@@ -537,18 +535,18 @@ namespace DOCXMigrator
 
             try
             {
-                if (this.c10f7f3be014117cb278ac963647725f2.InvokeRequired == false)
+                if (this.pnl_Progress.InvokeRequired == false)
                 {
 
-                    c51d84759569364dceaf5f99c83b9de47.Visible = true;
-                    c098e2a433ab71b3100eac54afb38d71f.Visible = true;
+                    lbl_ProgressLabel.Visible = true;
+                    prg_Progress.Visible = true;
 
                     if (_progressBarValue > 0)
                     {
                         // Only positive values are written to the bar. A value outside the bar's
                         // Minimum to Maximum range makes ProgressBar.Value throw, and the catch
                         // swallows it, so the status text below is still updated.
-                        c098e2a433ab71b3100eac54afb38d71f.Value = _progressBarValue;
+                        prg_Progress.Value = _progressBarValue;
                     }
 
 
@@ -566,11 +564,11 @@ namespace DOCXMigrator
             }
             // The second block chooses the status text. -1 means no files, and 0 means preparing.
             // Any other value except -2 is shown as a converted count prefixed by
-            // c4885a886a4ff24ebc8d6084a499263d0; for example, 5 gives that prefix followed by " ->
+            // strParentFolder; for example, 5 gives that prefix followed by " ->
             // 5 file(s) converted." A value of -2 leaves the text unchanged.
             try
             {
-                if (this.c51d84759569364dceaf5f99c83b9de47.InvokeRequired)
+                if (this.lbl_ProgressLabel.InvokeRequired)
                 {
                     LogDelegate d = new LogDelegate(FnVisRedraw);
                     object[] o = { _progressBarValue };
@@ -578,32 +576,32 @@ namespace DOCXMigrator
                 }
                 else if (_progressBarValue == -1)
                 {
-                    c51d84759569364dceaf5f99c83b9de47.Visible = true;
-                    c51d84759569364dceaf5f99c83b9de47.Text = "No files found under given source";
+                    lbl_ProgressLabel.Visible = true;
+                    lbl_ProgressLabel.Text = "No files found under given source";
 
 
                 }
                 else if (_progressBarValue == 0)
                 {
-                    c51d84759569364dceaf5f99c83b9de47.Visible = true;
-                    c51d84759569364dceaf5f99c83b9de47.Text = "Preparing to convert...";
+                    lbl_ProgressLabel.Visible = true;
+                    lbl_ProgressLabel.Text = "Preparing to convert...";
 
                 }
                 else if (_progressBarValue == 1)
                 {
-                    c51d84759569364dceaf5f99c83b9de47.Visible = true;
+                    lbl_ProgressLabel.Visible = true;
                     string strStatusLabelTxt = string.Empty;
-                    strStatusLabelTxt = strStatusLabelTxt + c4885a886a4ff24ebc8d6084a499263d0 + " -> " + _progressBarValue.ToString() + " file(s) converted.";
-                    c51d84759569364dceaf5f99c83b9de47.Text = strStatusLabelTxt;
+                    strStatusLabelTxt = strStatusLabelTxt + strParentFolder + " -> " + _progressBarValue.ToString() + " file(s) converted.";
+                    lbl_ProgressLabel.Text = strStatusLabelTxt;
 
                 }
 
                 else if (_progressBarValue != -2)
                 {
-                    c51d84759569364dceaf5f99c83b9de47.Visible = true;
+                    lbl_ProgressLabel.Visible = true;
                     string strStatusLabelTxt = string.Empty;
-                    strStatusLabelTxt = strStatusLabelTxt + c4885a886a4ff24ebc8d6084a499263d0 + " -> " + _progressBarValue.ToString() + " file(s) converted.";
-                    c51d84759569364dceaf5f99c83b9de47.Text = strStatusLabelTxt;
+                    strStatusLabelTxt = strStatusLabelTxt + strParentFolder + " -> " + _progressBarValue.ToString() + " file(s) converted.";
+                    lbl_ProgressLabel.Text = strStatusLabelTxt;
 
                 }
             }
@@ -624,34 +622,34 @@ namespace DOCXMigrator
 
             try
             {
-                if (this.c10f7f3be014117cb278ac963647725f2.InvokeRequired == false)
+                if (this.pnl_Progress.InvokeRequired == false)
                 {
 
                     // In the first block, the message codes -1 and -2 set the text and hide the
                     // bar. Every other value makes both controls visible.
                     if (_progressBarValue == -1)
                     {
-                        c51d84759569364dceaf5f99c83b9de47.Visible = true;
-                        c51d84759569364dceaf5f99c83b9de47.Text = "No files found under given source";
-                        c098e2a433ab71b3100eac54afb38d71f.Visible = false;
+                        lbl_ProgressLabel.Visible = true;
+                        lbl_ProgressLabel.Text = "No files found under given source";
+                        prg_Progress.Visible = false;
 
                     }
                     else if (_progressBarValue == -2)
                     {
-                        c51d84759569364dceaf5f99c83b9de47.Visible = true;
-                        c51d84759569364dceaf5f99c83b9de47.Text = "Outdated Office files found. Please convert source files to target formats 'ex: ppt, doc to pptx, docx'";
-                        c098e2a433ab71b3100eac54afb38d71f.Visible = false;
+                        lbl_ProgressLabel.Visible = true;
+                        lbl_ProgressLabel.Text = "Outdated Office files found. Please convert source files to target formats 'ex: ppt, doc to pptx, docx'";
+                        prg_Progress.Visible = false;
 
                     }
                     else
                     {
 
-                        c098e2a433ab71b3100eac54afb38d71f.Visible = true;
-                        c51d84759569364dceaf5f99c83b9de47.Visible = true;
+                        prg_Progress.Visible = true;
+                        lbl_ProgressLabel.Visible = true;
 
                         if (_progressBarValue > 0)
                         {
-                            c098e2a433ab71b3100eac54afb38d71f.Value = _progressBarValue;
+                            prg_Progress.Value = _progressBarValue;
                         }
                     }
 
@@ -670,7 +668,7 @@ namespace DOCXMigrator
             }
             try
             {
-                if (this.c51d84759569364dceaf5f99c83b9de47.InvokeRequired)
+                if (this.lbl_ProgressLabel.InvokeRequired)
                 {
                     LogDelegate d = new LogDelegate(FnProgressBarUpdate);
                     object[] o = { _progressBarValue };
@@ -678,36 +676,36 @@ namespace DOCXMigrator
                 }
                 else if (_progressBarValue == -1)
                 {
-                    c51d84759569364dceaf5f99c83b9de47.Visible = true;
-                    c51d84759569364dceaf5f99c83b9de47.Text = "No files found under given source";
-                    c098e2a433ab71b3100eac54afb38d71f.Visible = false;
+                    lbl_ProgressLabel.Visible = true;
+                    lbl_ProgressLabel.Text = "No files found under given source";
+                    prg_Progress.Visible = false;
 
                 }
                 else if (_progressBarValue == -2)
                 {
-                    c51d84759569364dceaf5f99c83b9de47.Visible = true;
-                    c51d84759569364dceaf5f99c83b9de47.Text = "Outdated Office files found. Please convert source files to target formats 'ex: ppt, doc to pptx, docx'";
-                    c098e2a433ab71b3100eac54afb38d71f.Visible = false;
+                    lbl_ProgressLabel.Visible = true;
+                    lbl_ProgressLabel.Text = "Outdated Office files found. Please convert source files to target formats 'ex: ppt, doc to pptx, docx'";
+                    prg_Progress.Visible = false;
 
                 }
                 else if (_progressBarValue == 0)
                 {
-                    c51d84759569364dceaf5f99c83b9de47.Visible = true;
-                    c51d84759569364dceaf5f99c83b9de47.Text = "Preparing to convert...";
+                    lbl_ProgressLabel.Visible = true;
+                    lbl_ProgressLabel.Text = "Preparing to convert...";
 
                 }
                 else if (_progressBarValue == 1)
                 {
-                    c51d84759569364dceaf5f99c83b9de47.Visible = true;
-                    c51d84759569364dceaf5f99c83b9de47.Text = "Reading files...";
+                    lbl_ProgressLabel.Visible = true;
+                    lbl_ProgressLabel.Text = "Reading files...";
 
                 }
                 else if (_progressBarValue > 1)
                 {
-                    c51d84759569364dceaf5f99c83b9de47.Visible = true;
+                    lbl_ProgressLabel.Visible = true;
                     string strStatusLabelTxt = string.Empty;
                     strStatusLabelTxt = strStatusLabelTxt + "Converting Visio files of total " + _progressBarValue.ToString() + " found.";
-                    c51d84759569364dceaf5f99c83b9de47.Text = strStatusLabelTxt;
+                    lbl_ProgressLabel.Text = strStatusLabelTxt;
 
                 }
 
@@ -746,30 +744,30 @@ namespace DOCXMigrator
 
         }
         /// <summary>
-        /// Returns the window to its idle state. cfac1273312fea76784b008f234f2f435 is enabled and
+        /// Returns the window to its idle state. btnConvert is enabled and
         /// relabelled "Convert", the progress bar and status label are hidden, and
-        /// c9b82be276c8876636422a990eb3db249 is set to false. The format, destination and
-        /// cec5491ac6c083de98d67d5e8ecabe84e controls are re-enabled, and the destination text is
+        /// isStopRequested is set to false. The format, destination and
+        /// btn_SelectDestinationPath controls are re-enabled, and the destination text is
         /// cleared.
         /// </summary>
         private void DisableControls()
         {
             try
             {
-                if (this.c10f7f3be014117cb278ac963647725f2.InvokeRequired == false)
+                if (this.pnl_Progress.InvokeRequired == false)
                 {
 
-                    cfac1273312fea76784b008f234f2f435.Enabled = true;
-                    c098e2a433ab71b3100eac54afb38d71f.Visible = false;
-                    c51d84759569364dceaf5f99c83b9de47.Visible = false;
-                    cfac1273312fea76784b008f234f2f435.Text = "Convert";
-                    c9b82be276c8876636422a990eb3db249 = false;
+                    btnConvert.Enabled = true;
+                    prg_Progress.Visible = false;
+                    lbl_ProgressLabel.Visible = false;
+                    btnConvert.Text = "Convert";
+                    isStopRequested = false;
 
 
-                    ca712ee2add2d60acf0db9b6e4d24a513.Enabled = true;
-                    c63a30a9ff39b649de0c82c13cbc5b6b8.Enabled = true;
-                    cec5491ac6c083de98d67d5e8ecabe84e.Enabled = true;
-                    c63a30a9ff39b649de0c82c13cbc5b6b8.Text = String.Empty;
+                    cmb_Format.Enabled = true;
+                    tb_Dest.Enabled = true;
+                    btn_SelectDestinationPath.Enabled = true;
+                    tb_Dest.Text = String.Empty;
                 }
                 else
                 {
@@ -807,7 +805,7 @@ namespace DOCXMigrator
         /// <summary>
         /// True when the program runs on Windows.
         /// </summary>
-        private bool c754d7771cbf271f9d4176bd40d380019()
+        private bool IsWindows()
         {
             return Environment.OSVersion.Platform == PlatformID.Win32NT;
         }
@@ -815,22 +813,22 @@ namespace DOCXMigrator
         /// <summary>
         /// True when the log's path names a file type.
         /// </summary>
-        private bool c11255beeb69c53cd818dfc5da755274c()
+        private bool LogHasExtension()
         {
-            return Path.HasExtension(c83852909befa7ead3410ae497bcf2179);
+            return Path.HasExtension(strLogPath);
         }
 
         /// <summary>
         /// Picks the destination. Format index 6 uses a save-file dialog; every other index uses a
         /// folder browser. Cancelling either dialog leaves the current destination and
-        /// c0c3c675208fd0451d6bd924d7f175cf7 unchanged.
+        /// strDestinationKind unchanged.
         /// </summary>
         private void btn_SelectDestinationPath_Click_1(object sender, EventArgs e)
         {
-            if (cc22c02051fcb123a2c630565cc05b1fd != 6)
+            if (iOutputFormat != 6)
             {
 
-                if (cca6fbd981858dc96e46ba1684a0c6e37.ShowDialog() == DialogResult.OK)
+                if (fbd_Dest.ShowDialog() == DialogResult.OK)
                 {
                     string dirName = "";
                     string sFileName = "";
@@ -839,7 +837,7 @@ namespace DOCXMigrator
                     currentDateTime = DateTime.Now;
                     dirName = currentDateTime.ToString("ddMMyyyyHHmmss");
 
-                    sFileName = cca6fbd981858dc96e46ba1684a0c6e37.SelectedPath; ;
+                    sFileName = fbd_Dest.SelectedPath; ;
                     // The timestamped subfolder goes inside the chosen folder. For example,
                     // choosing C:\Out gives C:\Out followed by a backslash and the 14-digit
                     // timestamp.
@@ -851,11 +849,11 @@ namespace DOCXMigrator
                     DirectoryInfo targetDirectory = Directory.CreateDirectory(sFileName);
 
 
-                    c63a30a9ff39b649de0c82c13cbc5b6b8.Text = sFileName;
-                    // c0c3c675208fd0451d6bd924d7f175cf7 is empty after every folder choice. It
+                    tb_Dest.Text = sFileName;
+                    // strDestinationKind is empty after every folder choice. It
                     // becomes non-empty only after the save-file choice below, so its value
                     // records which kind of destination the text box holds.
-                    c0c3c675208fd0451d6bd924d7f175cf7 = "";
+                    strDestinationKind = "";
 
 
                 }
@@ -868,26 +866,26 @@ namespace DOCXMigrator
                 // The suggested file name is "EXPORT_FILE_PREFIX" followed by the 14-digit
                 // timestamp. The user can change it in the dialog before confirming.
                 string sFileName = "EXPORT_FILE_PREFIX" + dirName;
-                ceccf4264f1f029091ec96e13d2bafa17.FileName = sFileName;
+                sfd_Dest.FileName = sFileName;
 
-                if (ceccf4264f1f029091ec96e13d2bafa17.ShowDialog() == DialogResult.OK)
+                if (sfd_Dest.ShowDialog() == DialogResult.OK)
                 {
-                    c63a30a9ff39b649de0c82c13cbc5b6b8.Text = ceccf4264f1f029091ec96e13d2bafa17.FileName;
-                    c0c3c675208fd0451d6bd924d7f175cf7 = "SAVE_PATH_OUTPUT";
+                    tb_Dest.Text = sfd_Dest.FileName;
+                    strDestinationKind = "SAVE_PATH_OUTPUT";
                 }
             }
         }
 
         /// <summary>
-        /// Selects format index 0 and mirrors it in cc22c02051fcb123a2c630565cc05b1fd, so both
+        /// Selects format index 0 and mirrors it in iOutputFormat, so both
         /// agree before any destination handler runs. It then points the destination at a
         /// timestamped folder on the desktop. The folder is not created here, and the method always
         /// returns true.
         /// </summary>
         private bool ResetToDefaults()
         {
-            ca712ee2add2d60acf0db9b6e4d24a513.SelectedIndex = 0;
-            cc22c02051fcb123a2c630565cc05b1fd = 0;
+            cmb_Format.SelectedIndex = 0;
+            iOutputFormat = 0;
 
             string dirName;
             string sFileName;
@@ -895,7 +893,7 @@ namespace DOCXMigrator
             dirName = currentDateTime.ToString("ddMMyyyyHHmmss");
             sFileName = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             sFileName = sFileName + @"\" + dirName;
-            c63a30a9ff39b649de0c82c13cbc5b6b8.Text = sFileName;
+            tb_Dest.Text = sFileName;
             return true;
         }
     }

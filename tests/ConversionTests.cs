@@ -81,7 +81,7 @@ namespace DOCXMigrator.Tests
             using (Window window = new Window())
             {
                 Assert.Throws<TargetInvocationException>(() => window.Call("ReadFolderStructure", 1, 0, folder, drawing, ""));
-                window.Set("c20c66ebac5fbf22e7ba4eab6c6b2d942", new SautinSoft.PdfFocus());
+                window.Set("pdfFocus", new SautinSoft.PdfFocus());
                 Assert.Throws<TargetInvocationException>(() => window.Call("ReadFolderStructure", 1, 1, folder, plan, ""));
             }
             Assert.Equal(new[] { "in", "old.vsd", "plan.docx" }, Directory.GetFileSystemEntries(folder).Select(Path.GetFileName).OrderBy(n => n));

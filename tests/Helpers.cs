@@ -43,14 +43,14 @@ namespace DOCXMigrator.Tests
 
         public TreeView Tree
         {
-            get { return Get<TreeView>("c8aea27ae26a7a608795baece384d2c88"); }
+            get { return Get<TreeView>("treeView"); }
         }
 
         /// <summary>Sets the source as btn_SelectSource_Click does once a folder is picked.</summary>
         public void PickFolder(string source)
         {
-            Get<TextBox>("ca6cc05967f1c859555796109083f9eed").Text = source;
-            Set("c5a8cc0b630ca2942f79bbcca09465292", false);
+            Get<TextBox>("tb_Source").Text = source;
+            Set("isFileMode", false);
             Set("strSourceDirectory", source);
         }
 

@@ -17,12 +17,12 @@ namespace DOCXMigrator.Tests
         {
             using (Window window = new Window())
             {
-                TextBox destination = window.Get<TextBox>("c63a30a9ff39b649de0c82c13cbc5b6b8");
-                ComboBox format = window.Get<ComboBox>("ca712ee2add2d60acf0db9b6e4d24a513");
-                Panel pdfOptions = window.Get<Panel>("c45dfd8d924a06582054f45e4ea3e183a");
+                TextBox destination = window.Get<TextBox>("tb_Dest");
+                ComboBox format = window.Get<ComboBox>("cmb_Format");
+                Panel pdfOptions = window.Get<Panel>("pnl_PdfOptions");
                 destination.Text = "elsewhere";
                 format.SelectedIndex = 3;
-                Assert.Equal(3, window.Get<int>("cc22c02051fcb123a2c630565cc05b1fd"));
+                Assert.Equal(3, window.Get<int>("iOutputFormat"));
                 Assert.Matches(@"[\\/][0-9]{14}$", destination.Text);
                 Assert.False(pdfOptions.Visible);
                 format.SelectedIndex = 0;
@@ -39,9 +39,9 @@ namespace DOCXMigrator.Tests
             {
                 string parent = Files.TempFolder();
                 window.Set("strSourceDirectory", Path.Combine(parent, "drawings"));
-                CheckBox same = window.Get<CheckBox>("cfb73e097c6412e36c1677670e048f86d");
-                TextBox destination = window.Get<TextBox>("c63a30a9ff39b649de0c82c13cbc5b6b8");
-                Button browse = window.Get<Button>("cec5491ac6c083de98d67d5e8ecabe84e");
+                CheckBox same = window.Get<CheckBox>("chkusesamepath");
+                TextBox destination = window.Get<TextBox>("tb_Dest");
+                Button browse = window.Get<Button>("btn_SelectDestinationPath");
                 same.Checked = true;
                 Assert.Equal(parent, destination.Text);
                 Assert.False(browse.Enabled);
@@ -63,17 +63,17 @@ namespace DOCXMigrator.Tests
             using (Window window = new Window())
             using (BoxCloser boxes = new BoxCloser())
             {
-                window.Set("c83852909befa7ead3410ae497bcf2179", log);
+                window.Set("strLogPath", log);
                 window.PickFolder(source);
                 window.FillTree();
                 window.Tree.Nodes[0].Nodes[0].Checked = true;
-                window.Get<ComboBox>("ca712ee2add2d60acf0db9b6e4d24a513").SelectedIndex = 1;
-                window.Get<TextBox>("c63a30a9ff39b649de0c82c13cbc5b6b8").Text = output;
-                window.Get<Button>("cfac1273312fea76784b008f234f2f435").PerformClick();
-                Assert.False(window.Get<ComboBox>("ca712ee2add2d60acf0db9b6e4d24a513").Enabled);
-                Window.Pump(() => !window.Get<Thread>("c22f2802d27fcd62e301b5ec602dd9ec5").IsAlive);
+                window.Get<ComboBox>("cmb_Format").SelectedIndex = 1;
+                window.Get<TextBox>("tb_Dest").Text = output;
+                window.Get<Button>("btnConvert").PerformClick();
+                Assert.False(window.Get<ComboBox>("cmb_Format").Enabled);
+                Window.Pump(() => !window.Get<Thread>("conversionThread").IsAlive);
                 Assert.StartsWith("The conversion is finished.\nFiles not converted, named in the log: 1\n", boxes.Texts[0]);
-                Assert.Equal("Convert", window.Get<Button>("cfac1273312fea76784b008f234f2f435").Text);
+                Assert.Equal("Convert", window.Get<Button>("btnConvert").Text);
             }
             Assert.Equal(new[] { Path.Combine(output, "drawings", "a.docx") }, Directory.GetFiles(Path.Combine(output, "drawings")));
             Assert.Contains("Valve", File.ReadAllText(Path.Combine(output, "drawings", "a.docx")));
@@ -86,9 +86,9 @@ namespace DOCXMigrator.Tests
         {
             using (Window window = new Window())
             {
-                window.Get<Button>("cfac1273312fea76784b008f234f2f435").PerformClick();
-                Assert.Equal("No files found under given source", window.Get<Label>("c51d84759569364dceaf5f99c83b9de47").Text);
-                Assert.Null(window.Get<Thread>("c22f2802d27fcd62e301b5ec602dd9ec5"));
+                window.Get<Button>("btnConvert").PerformClick();
+                Assert.Equal("No files found under given source", window.Get<Label>("lbl_ProgressLabel").Text);
+                Assert.Null(window.Get<Thread>("conversionThread"));
             }
         }
 
@@ -103,11 +103,11 @@ namespace DOCXMigrator.Tests
             {
                 window.Set("strSourceDirectory", source);
                 window.Set("srcMboxFiles", new List<string> { drawing });
-                window.Get<TextBox>("c63a30a9ff39b649de0c82c13cbc5b6b8").Text = output;
-                window.Set("c9b82be276c8876636422a990eb3db249", true);
+                window.Get<TextBox>("tb_Dest").Text = output;
+                window.Set("isStopRequested", true);
                 window.Call("BuildMigratorVersionInfo");
                 Assert.StartsWith("The conversion was stopped.", boxes.Texts[0]);
-                Assert.False(window.Get<bool>("c9b82be276c8876636422a990eb3db249"));
+                Assert.False(window.Get<bool>("isStopRequested"));
             }
             Assert.Empty(Directory.GetFileSystemEntries(output));
         }

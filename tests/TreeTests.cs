@@ -34,8 +34,8 @@ namespace DOCXMigrator.Tests
             {
                 using (Window window = new Window())
                 {
-                    Assert.Equal("PDF", window.Get<ComboBox>("ca712ee2add2d60acf0db9b6e4d24a513").Text);
-                    Assert.Matches("^" + desktop + @"[\\/][0-9]{14}$", window.Get<TextBox>("c63a30a9ff39b649de0c82c13cbc5b6b8").Text);
+                    Assert.Equal("PDF", window.Get<ComboBox>("cmb_Format").Text);
+                    Assert.Matches("^" + desktop + @"[\\/][0-9]{14}$", window.Get<TextBox>("tb_Dest").Text);
                     Assert.Equal("DESKTOP_NODE_TEXT(plans(old(DUMMY_NODE_TEXT)))", Shape(window.Tree.Nodes));
                     Assert.Equal(desktop, window.Tree.Nodes[0].Tag);
                 }
@@ -60,7 +60,7 @@ namespace DOCXMigrator.Tests
                 window.PickFolder(source);
                 window.FillTree();
                 Assert.Equal(Environment.MachineName + "(" + source + "(a.vsdx,sub(b.vsdx)))", Shape(window.Tree.Nodes));
-                Assert.False(window.Get<Label>("c4d943a0b8c49636d6d05e992fdbffddb").Visible);
+                Assert.False(window.Get<Label>("lbl_Wait").Visible);
             }
         }
 
@@ -70,10 +70,10 @@ namespace DOCXMigrator.Tests
             string source = Source();
             using (Window window = new Window())
             {
-                OpenFileDialog dialog = window.Get<OpenFileDialog>("c763e5ac5bdadf95e4dd811dd1a09c178");
+                OpenFileDialog dialog = window.Get<OpenFileDialog>("openFileDialogBrowse");
                 typeof(FileDialog).GetField("fileNames", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .SetValue(dialog, new[] { Path.Combine(source, "a.vsdx"), Path.Combine(source, "sub", "b.vsdx") });
-                window.Set("c5a8cc0b630ca2942f79bbcca09465292", true);
+                window.Set("isFileMode", true);
                 window.FillTree();
                 Assert.Equal(Environment.MachineName + "(" + source + "(a.vsdx,b.vsdx))", Shape(window.Tree.Nodes));
             }
@@ -86,7 +86,7 @@ namespace DOCXMigrator.Tests
             using (Window window = new Window())
             {
                 window.PickFolder(source);
-                window.Set("cc3417b41736f2cbcad2a3ba3a5d531d8", true);
+                window.Set("isFillCancelled", true);
                 window.FillTree();
                 Assert.Equal(Environment.MachineName + "(" + source + ")", Shape(window.Tree.Nodes));
                 window.FillTree();
