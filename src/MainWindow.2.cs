@@ -27,7 +27,7 @@ namespace DOCXMigrator
         /// raised in the body reaches the outer catch, which deletes the files that this call
         /// added to folderPath and rethrows, so the caller sees the failure.
         /// </summary>
-        public void ReadFolderStructure(int num, int iSavingType, string folderPath, string strTreePath, string strCurrentFolder)
+        public void ConvertFile(int num, int iSavingType, string folderPath, string strTreePath, string strCurrentFolder)
         {
             // The files that folderPath held before this call; a failure removes only the others.
             string[] strKeptFiles = null;
@@ -42,20 +42,20 @@ namespace DOCXMigrator
                 // Base-name extraction uses the system's directory separator: take the text after
                 // the last separator, then cut it at the last dot. For C:\in\plan.v1.vsdx this
                 // gives plan.v1, so only the final extension is dropped.
-                int num3 = strTreePath.LastIndexOf(Path.DirectorySeparatorChar);
+                int iLastIndex = strTreePath.LastIndexOf(Path.DirectorySeparatorChar);
                 // With no separator in strTreePath, strFileName stays empty and every output name
                 // becomes just the extension inside folderPath, for example folderPath\.pdf.
-                if (num3 != -1)
+                if (iLastIndex != -1)
                 {
                     // The substring starts one past the separator. For C:\in\plan.v1.vsdx this
                     // step yields plan.v1.vsdx.
-                    strFileName = strTreePath.ToString().Substring(num3 + 1);
-                    num3 = strFileName.ToString().LastIndexOf('.');
+                    strFileName = strTreePath.ToString().Substring(iLastIndex + 1);
+                    iLastIndex = strFileName.ToString().LastIndexOf('.');
                     // A name without a dot skips the cut and is kept whole, so C:\in\plan gives
                     // plan.
-                    if (num3 != -1)
+                    if (iLastIndex != -1)
                     {
-                        strFileName = strFileName.ToString().Substring(0, num3);
+                        strFileName = strFileName.ToString().Substring(0, iLastIndex);
                     }
                 }
                 // Runs before any format branch, so it is called even when iSavingType matches no
@@ -163,9 +163,9 @@ namespace DOCXMigrator
                 }
                 else if (iSavingType == 2) //RTF
                 {
-                    // In this branch strRtfPath holds the intermediate PDF path, not the RTF
-                    // target. The .rtf target is strWordPath, built below.
-                    string strRtfPath = folderPath + "\\" + strFileName + ".pdf";
+                    // strPdfPath holds the intermediate PDF path. The .rtf target is strWordPath,
+                    // built below.
+                    string strPdfPath = folderPath + "\\" + strFileName + ".pdf";
                     Aspose.Diagram.Diagram diagram = new Aspose.Diagram.Diagram(strTreePath);
                     // As in the DOCX branch, stamping must happen before the PDF save for the
                     // notice to reach the converted output.
@@ -187,11 +187,11 @@ namespace DOCXMigrator
                     }
                     // Same two-step route as the DOCX branch: save a PDF into folderPath, then
                     // convert it with PdfFocus.
-                    diagram.Save(strRtfPath, Aspose.Diagram.SaveFileFormat.Pdf);
+                    diagram.Save(strPdfPath, Aspose.Diagram.SaveFileFormat.Pdf);
                     // This branch differs from the DOCX branch only in the target extension passed
                     // to ToWord.
                     string strWordPath = folderPath + "\\" + strFileName + ".rtf";
-                    pdfFocus.OpenPdf(strRtfPath);
+                    pdfFocus.OpenPdf(strPdfPath);
                     // A zero-page PDF again skips conversion, leaving no .rtf output.
                     if (pdfFocus.PageCount > 0)
                     {
@@ -202,7 +202,7 @@ namespace DOCXMigrator
                     // locally, just as in the DOCX branch.
                     try
                     {
-                        File.Delete(strRtfPath);
+                        File.Delete(strPdfPath);
                     }
                     catch
                     {

@@ -3,11 +3,11 @@
  * wizard form. FillTree runs on a background thread and lists either a chosen folder or the files
  * picked in the open dialog. For a folder it recurses through ReadFolderStructure and keeps only
  * folders that hold files with one of the known suffixes. It adds every node on the UI thread
- * through Control.Invoke of Add1, which hands the new node back in the shared field
+ * through Control.Invoke of AddNode, which hands the new node back in the shared field
  * addedNode. SortTreenodes then sorts and selects the tree on the UI
- * thread and clears the flag that Cancel sets. BuildMigratorVersionInfo walks srcMboxFiles,
- * recreates each file's relative folder path under the output folder, hands every file to the
- * five-argument ReadFolderStructure, then reports the outcome and opens the output folder.
+ * thread and clears the flag that Cancel sets. RunConversion walks srcDrawingFiles,
+ * recreates each file's relative folder path under the output folder, hands every file to
+ * ConvertFile, then reports the outcome and opens the output folder.
  */
 #define TRIAL
 #define lite 
@@ -28,13 +28,13 @@ namespace DOCXMigrator
 	public partial class MainWindow : System.Windows.Forms.Form
 	{		
 		/// <summary>
-		/// Runs over srcMboxFiles in order. For each file it derives the source base, mirrors the
-		/// file's folder path under the output folder text, and passes both to the five-argument
-		/// ReadFolderStructure. A per-file error skips only that file: the file and the error go
+		/// Runs over srcDrawingFiles in order. For each file it derives the source base, mirrors the
+		/// file's folder path under the output folder text, and passes both to
+		/// ConvertFile. A per-file error skips only that file: the file and the error go
 		/// into the log, and the summary counts it. An error outside the loop shows its message in
 		/// a plain message box.
 		/// </summary>
-		private void BuildMigratorVersionInfo()
+		private void RunConversion()
 		{
 			try
 			{
@@ -56,9 +56,9 @@ namespace DOCXMigrator
 				int baseCount = strSourceDirectory.Length;
 				string prevDir=string.Empty;
 				string destCDir;
-				int cL=0;
+				int iFolderFileCount=0;
 				int iFailed=0;
-				for(int i=0;i<srcMboxFiles.Count;i++)
+				for(int i=0;i<srcDrawingFiles.Count;i++)
 				{
 					// Held here, between files, while the closing warning is shown.
 					resumeRun.WaitOne();
@@ -79,16 +79,16 @@ namespace DOCXMigrator
 							// first three characters. baseCount follows the new base.
 							if(strSourceBase.Length==0)
 							{
-								int index=srcMboxFiles[i].ToString().IndexOf(Helper.FormatStr(Strings.pipe),3);
+								int index=srcDrawingFiles[i].ToString().IndexOf(Helper.FormatStr(Strings.pipe),3);
 								if(index!=-1)
 								{
-									string SrcStr=srcMboxFiles[i].ToString().Substring(0,index);
+									string SrcStr=srcDrawingFiles[i].ToString().Substring(0,index);
 									strSourceDirectory=SrcStr;
 									baseCount=strSourceDirectory.Length;
 								}
 								else
 								{
-									strSourceDirectory=srcMboxFiles[i].ToString().Substring(0,3);
+									strSourceDirectory=srcDrawingFiles[i].ToString().Substring(0,3);
 									baseCount=strSourceDirectory.Length;
 								}
 							}
@@ -99,11 +99,11 @@ namespace DOCXMigrator
 						// fileName becomes the name without its folder and, after the dot search
 						// below, without its last extension; strParentFolder
 						// receives the parent folder text.
-						int iLastIndex = srcMboxFiles[i].ToString().LastIndexOf(Path.DirectorySeparatorChar);						
+						int iLastIndex = srcDrawingFiles[i].ToString().LastIndexOf(Path.DirectorySeparatorChar);						
 						if(iLastIndex!=-1)
 						{
-							fileName=srcMboxFiles[i].ToString().Substring(iLastIndex+1);																					
-							strParentFolder=srcMboxFiles[i].ToString().Substring(0,iLastIndex);
+							fileName=srcDrawingFiles[i].ToString().Substring(iLastIndex+1);																					
+							strParentFolder=srcDrawingFiles[i].ToString().Substring(0,iLastIndex);
 							string parentName=strParentFolder;
 							// Parent text over 40 characters keeps only its last 40, prefixed with
 							// Strings.code02; for a 55-character parent the first 15 characters
@@ -154,7 +154,7 @@ namespace DOCXMigrator
 						// loop then appends A and B to destDir, creating each missing level, and
 						// stops at x.vsd, which has no separator. A path shorter than baseCount+1
 						// characters throws here and is skipped.
-						srcPath=srcMboxFiles[i].ToString().Substring(baseCount+1);
+						srcPath=srcDrawingFiles[i].ToString().Substring(baseCount+1);
 						iLastIndex = strSourceDirectory.ToString().LastIndexOf(Path.DirectorySeparatorChar);
 						if(iLastIndex!=-1)
 						{
@@ -181,35 +181,35 @@ namespace DOCXMigrator
 							}
 						}
 
-						// cL counts files within the same parent folder: for files in D1, D1, D2
+						// iFolderFileCount counts files within the same parent folder: for files in D1, D1, D2
 						// it becomes 1, 2, 1. The first file (empty prevDir) and each repeat
 						// increment it, and a folder change resets it to 1. A path without a
 						// separator uses the loop index instead.
 						string currDir=String.Empty;										
-						int currIndex = srcMboxFiles[i].ToString().LastIndexOf(Path.DirectorySeparatorChar);	
+						int currIndex = srcDrawingFiles[i].ToString().LastIndexOf(Path.DirectorySeparatorChar);	
 						if(currIndex!=-1)
 						{							
-							currDir=srcMboxFiles[i].ToString().Substring(0,currIndex);
+							currDir=srcDrawingFiles[i].ToString().Substring(0,currIndex);
 							if(currDir==prevDir || prevDir.Length==0)
-								cL=cL+1;
+								iFolderFileCount=iFolderFileCount+1;
 							else
-								cL=1;
+								iFolderFileCount=1;
 							prevDir=currDir;							
 						}
 						else
-							cL=i;
+							iFolderFileCount=i;
 						
 						// Hands the counter, the mode in iOutputFormat, the
-						// mirrored destination folder and the full source path to the
-						// five-argument ReadFolderStructure.
-						ReadFolderStructure(cL,iOutputFormat,destDir,srcMboxFiles[i].ToString(), "");
+						// mirrored destination folder and the full source path to
+						// ConvertFile.
+						ConvertFile(iFolderFileCount,iOutputFormat,destDir,srcDrawingFiles[i].ToString(), "");
 					}		
 					catch(Exception ex)
 					{
 						iFailed=iFailed+1;
 						try
 						{
-							File.AppendAllText(strLogPath, srcMboxFiles[i]+": "+ex.Message+Environment.NewLine);
+							File.AppendAllText(strLogPath, srcDrawingFiles[i]+": "+ex.Message+Environment.NewLine);
 						}
 						catch{}
 					}
@@ -254,7 +254,7 @@ namespace DOCXMigrator
 		/// Returns the text before the last Strings.pipe separator, so a, b and c joined by that
 		/// separator give a and b joined by it; text without the separator comes back unchanged.
 		/// </summary>
-		private string TrimStart(string stringToTrim)
+		private string TrimLastSegment(string stringToTrim)
 		{
 			string strRetValue;
 			int iLastIndex = stringToTrim.LastIndexOf(Helper.FormatStr(Strings.pipe));				
@@ -432,7 +432,7 @@ namespace DOCXMigrator
 		}
 
 		// Member function
-        public void Add1(TreeNode treeNodes,string strSource,Int32 iImage,Int32 yImage)
+        public void AddNode(TreeNode treeNodes,string strSource,Int32 iImage,Int32 yImage)
 		{			
 			// Runs on the UI thread through Control.Invoke and shows the node text plus
 			// Strings.exclaim in lbl_CurrentNode. It leaves the new node in
@@ -457,7 +457,7 @@ namespace DOCXMigrator
 			treeView.ExpandAll();			            
 		}
 		/// <summary>
-		/// Delegate matching Add1, so worker code can call it through Control.Invoke on the tree.
+		/// Delegate matching AddNode, so worker code can call it through Control.Invoke on the tree.
 		/// </summary>
 		public delegate void Add(TreeNode treeNodes, string strSource, Int32 iImage, Int32 yImage);
 		/// <summary>
@@ -513,8 +513,8 @@ namespace DOCXMigrator
                         }
 
 
-                        // Invoke blocks until Add1 has added the file node on the UI thread.
-                        object objNewInvoke = treeView.Invoke(new Add(Add1), new object[] { treeNodes, destFName, 23, 23 });
+                        // Invoke blocks until AddNode has added the file node on the UI thread.
+                        object objNewInvoke = treeView.Invoke(new Add(AddNode), new object[] { treeNodes, destFName, 23, 23 });
 
                         TreeNode trCurrent = addedNode;
                     }
@@ -543,7 +543,7 @@ namespace DOCXMigrator
                         string[] ChkstrDestinationFiles = Directory.GetFiles(fileName, Strings.star, SearchOption.AllDirectories);
                         if (ChkstrDestinationFiles.Length != 0)
                         {
-                            bool bVal = false;
+                            bool bHasDrawing = false;
                             for (int j = 0; j < ChkstrDestinationFiles.Length; j++)
                             {
                                 if (isFillCancelled)
@@ -565,13 +565,13 @@ namespace DOCXMigrator
 
                                             strFileName.ToLower().EndsWith(Strings.thirteen))
                                 {
-                                    bVal = true;
+                                    bHasDrawing = true;
                                     break;
                                 }
                             }
-                            if (bVal)
+                            if (bHasDrawing)
                             {
-                                object objNewInvoke = treeView.Invoke(new Add(Add1), new object[] { treeNodes, destFName, 2, 2 });
+                                object objNewInvoke = treeView.Invoke(new Add(AddNode), new object[] { treeNodes, destFName, 2, 2 });
                                 TreeNode trCurrent = addedNode;
                                 ReadFolderStructure(fileName, trCurrent);
                             }
@@ -603,10 +603,10 @@ namespace DOCXMigrator
                 // strSourceDirectory.
                 if (!isFileMode)
                 {
-                    object objInvoke = treeView.Invoke(new Add(Add1), new object[] { null, Environment.MachineName, 0, 0 });                                   
+                    object objInvoke = treeView.Invoke(new Add(AddNode), new object[] { null, Environment.MachineName, 0, 0 });                                   
                     
                     TreeNode currNode = addedNode;
-                    object objNewInvoke = treeView.Invoke(new Add(Add1), new object[] { currNode, strSourceDirectory, 2, 2 });                    
+                    object objNewInvoke = treeView.Invoke(new Add(AddNode), new object[] { currNode, strSourceDirectory, 2, 2 });                    
                     
                     currNode = addedNode;
 
@@ -632,10 +632,10 @@ namespace DOCXMigrator
                         {
                             strTmpFname=fileNames[0].ToString().Substring(0,index+1);
                             strSourceDirectory=fileNames[0].ToString().Substring(0,index);
-                            object objInvoke = treeView.Invoke(new Add(Add1), new object[] { null, Environment.MachineName, 0, 0 });
+                            object objInvoke = treeView.Invoke(new Add(AddNode), new object[] { null, Environment.MachineName, 0, 0 });
 
                             TreeNode currNode = addedNode;
-                            object objNewInvoke = treeView.Invoke(new Add(Add1), new object[] { currNode, strSourceDirectory, 2, 2 });
+                            object objNewInvoke = treeView.Invoke(new Add(AddNode), new object[] { currNode, strSourceDirectory, 2, 2 });
 
                             currNode = addedNode;
                             
@@ -659,7 +659,7 @@ namespace DOCXMigrator
                                     if(destFileExtn==Strings.mailmsg)
                                         destFName=destFName.Substring(0,destFName.Length-5);
                                 }		
-                                object objNewInvoke1 = treeView.Invoke(new Add(Add1), new object[] { currNode, destFName, 23, 23 });    
+                                object objNewInvoke1 = treeView.Invoke(new Add(AddNode), new object[] { currNode, destFName, 23, 23 });    
 
                                 
                             }						

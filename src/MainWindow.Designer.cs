@@ -204,7 +204,7 @@ namespace DOCXMigrator
             this.btnConvert.Name = "btnConvert";
             this.btnConvert.Size = new System.Drawing.Size(85, 30);
             this.btnConvert.Text = "Convert";
-            this.btnConvert.Click += new System.EventHandler(this.btnRunConcatenate_Click);
+            this.btnConvert.Click += new System.EventHandler(this.btnConvert_Click);
             //
             // labelInternetLink
             //

@@ -3,7 +3,7 @@
  * an output path, filling a folder tree on demand, and showing status text and a progress bar. The
  * source handler stores the chosen path in strSourceDirectory, which btn_Clear_Click later reads.
  * The index kept in iOutputFormat decides whether the destination is a folder
- * or a single save file. FnVisRedraw, FnProgressBarUpdate and DisableControls can be called from a
+ * or a single save file. FnVisRedraw, FnProgressBarUpdate and EnableControls can be called from a
  * worker thread because they re-enter themselves on the UI thread through Invoke. SetLicense
  * applies the Aspose.Diagram licence from a Base64 constant held in code.
  */
@@ -28,7 +28,7 @@ namespace DOCXMigrator
         private string strSourceDirectory;
         private string strProductName = "Drawing Converter";
         private bool isAddDiscliamer = true;
-        private List<string> srcMboxFiles = new List<string>();
+        private List<string> srcDrawingFiles = new List<string>();
         private PdfFocus pdfFocus;
         private bool isFileMode;
         private bool isStopRequested;
@@ -121,30 +121,30 @@ namespace DOCXMigrator
         }
 
         /// <summary>
-        /// Convert: the ticked file nodes become srcMboxFiles and a thread converts them. Pressed
+        /// Convert: the ticked file nodes become srcDrawingFiles and a thread converts them. Pressed
         /// while that thread runs, the button sets isStopRequested instead, so
         /// the run stops before its next file.
         /// </summary>
-        private void btnRunConcatenate_Click(object sender, EventArgs e)
+        private void btnConvert_Click(object sender, EventArgs e)
         {
             if (conversionThread != null && conversionThread.IsAlive)
             {
                 isStopRequested = true;
                 return;
             }
-            srcMboxFiles.Clear();
+            srcDrawingFiles.Clear();
             AddCheckedFiles(treeView.Nodes);
-            if (srcMboxFiles.Count == 0)
+            if (srcDrawingFiles.Count == 0)
             {
                 FnProgressBarUpdate(-1);
                 return;
             }
-            prg_Progress.Maximum = srcMboxFiles.Count;
+            prg_Progress.Maximum = srcDrawingFiles.Count;
             cmb_Format.Enabled = false;
             tb_Dest.Enabled = false;
             btn_SelectDestinationPath.Enabled = false;
             btnConvert.Text = "Stop";
-            conversionThread = new Thread(BuildMigratorVersionInfo);
+            conversionThread = new Thread(RunConversion);
             conversionThread.Start();
         }
 
@@ -158,7 +158,7 @@ namespace DOCXMigrator
             {
                 if (node.Checked && node.ImageIndex == 23)
                 {
-                    srcMboxFiles.Add(node.FullPath.Substring(node.FullPath.IndexOf(treeView.PathSeparator) + 1));
+                    srcDrawingFiles.Add(node.FullPath.Substring(node.FullPath.IndexOf(treeView.PathSeparator) + 1));
                 }
                 AddCheckedFiles(node.Nodes);
             }
@@ -750,7 +750,7 @@ namespace DOCXMigrator
         /// btn_SelectDestinationPath controls are re-enabled, and the destination text is
         /// cleared.
         /// </summary>
-        private void DisableControls()
+        private void EnableControls()
         {
             try
             {
@@ -774,7 +774,7 @@ namespace DOCXMigrator
                     // Off the UI thread, the method calls itself through BoolDelegate using a
                     // blocking Invoke. The worker thread therefore waits until the reset has been
                     // applied.
-                    BoolDelegate d = DisableControls;
+                    BoolDelegate d = EnableControls;
                     this.Invoke(d);
                 }
 
@@ -799,7 +799,7 @@ namespace DOCXMigrator
         /// </summary>
         private void DisplayWindows()
         {
-            DisableControls();
+            EnableControls();
         }
 
         /// <summary>

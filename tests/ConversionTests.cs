@@ -7,7 +7,7 @@ using Xunit;
 
 namespace DOCXMigrator.Tests
 {
-    /// <summary>ReadFolderStructure(int, int, ...) converting a drawing through the stand-ins in stubs/.</summary>
+    /// <summary>ConvertFile converting a drawing through the stand-ins in stubs/.</summary>
     public class ConversionTests
     {
         private const string Notice = "\tDISCLAIMER_PREFIXDrawing ConverterDISCLAIMER_MIDDLEDISCLAIMER_SUFFIX";
@@ -25,7 +25,7 @@ namespace DOCXMigrator.Tests
             string folder = Files.TempFolder();
             using (Window window = new Window())
             {
-                window.Call("ReadFolderStructure", 1, 0, folder, TwoPages(folder), "");
+                window.Call("ConvertFile", 1, 0, folder, TwoPages(folder), "");
             }
             Assert.Equal(new[] { "in", "plan.pdf" }, Directory.GetFileSystemEntries(folder).Select(Path.GetFileName).OrderBy(n => n));
             string[] lines = File.ReadAllLines(Path.Combine(folder, "plan.pdf"));
@@ -38,7 +38,7 @@ namespace DOCXMigrator.Tests
             string folder = Files.TempFolder();
             using (Window window = new Window())
             {
-                window.Call("ReadFolderStructure", 1, 6, folder, TwoPages(folder), "");
+                window.Call("ConvertFile", 1, 6, folder, TwoPages(folder), "");
             }
             Assert.Equal(new[] { "Emf", "Plan A", "\tBoiler" }, File.ReadAllLines(Path.Combine(folder, "plan_1.emf")).Take(3));
             Assert.Equal(new[] { "Emf", "Plan B", "\tPump" }, File.ReadAllLines(Path.Combine(folder, "plan_2.emf")).Take(3));
@@ -51,7 +51,7 @@ namespace DOCXMigrator.Tests
             string folder = Files.TempFolder();
             using (Window window = new Window())
             {
-                window.Call("ReadFolderStructure", 1, 4, folder, TwoPages(folder), "");
+                window.Call("ConvertFile", 1, 4, folder, TwoPages(folder), "");
             }
             Assert.Equal("Vsd", File.ReadAllLines(Path.Combine(folder, "plan.vsd"))[0]);
         }
@@ -63,7 +63,7 @@ namespace DOCXMigrator.Tests
             using (Window window = new Window())
             {
                 window.Get<CheckBox>("chkRemoveEmptyPages").Checked = true;
-                window.Call("ReadFolderStructure", 1, 0, folder, TwoPages(folder, true), "");
+                window.Call("ConvertFile", 1, 0, folder, TwoPages(folder, true), "");
             }
             string[] lines = File.ReadAllLines(Path.Combine(folder, "plan.pdf"));
             Assert.Contains("Plan A", lines);
@@ -80,9 +80,9 @@ namespace DOCXMigrator.Tests
             Directory.CreateDirectory(Path.Combine(folder, "plan.docx"));
             using (Window window = new Window())
             {
-                Assert.Throws<TargetInvocationException>(() => window.Call("ReadFolderStructure", 1, 0, folder, drawing, ""));
+                Assert.Throws<TargetInvocationException>(() => window.Call("ConvertFile", 1, 0, folder, drawing, ""));
                 window.Set("pdfFocus", new SautinSoft.PdfFocus());
-                Assert.Throws<TargetInvocationException>(() => window.Call("ReadFolderStructure", 1, 1, folder, plan, ""));
+                Assert.Throws<TargetInvocationException>(() => window.Call("ConvertFile", 1, 1, folder, plan, ""));
             }
             Assert.Equal(new[] { "in", "old.vsd", "plan.docx" }, Directory.GetFileSystemEntries(folder).Select(Path.GetFileName).OrderBy(n => n));
         }

@@ -102,10 +102,10 @@ namespace DOCXMigrator.Tests
             using (BoxCloser boxes = new BoxCloser())
             {
                 window.Set("strSourceDirectory", source);
-                window.Set("srcMboxFiles", new List<string> { drawing });
+                window.Set("srcDrawingFiles", new List<string> { drawing });
                 window.Get<TextBox>("tb_Dest").Text = output;
                 window.Set("isStopRequested", true);
-                window.Call("BuildMigratorVersionInfo");
+                window.Call("RunConversion");
                 Assert.StartsWith("The conversion was stopped.", boxes.Texts[0]);
                 Assert.False(window.Get<bool>("isStopRequested"));
             }
