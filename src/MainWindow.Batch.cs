@@ -79,16 +79,16 @@ namespace DOCXMigrator
 							// first three characters. baseCount follows the new base.
 							if(strSourceBase.Length==0)
 							{
-								int index=srcDrawingFiles[i].ToString().IndexOf(Helper.FormatStr(Strings.pipe),3);
+								int index=srcDrawingFiles[i].IndexOf(Helper.FormatStr(Strings.pipe),3);
 								if(index!=-1)
 								{
-									string SrcStr=srcDrawingFiles[i].ToString().Substring(0,index);
+									string SrcStr=srcDrawingFiles[i].Substring(0,index);
 									strSourceDirectory=SrcStr;
 									baseCount=strSourceDirectory.Length;
 								}
 								else
 								{
-									strSourceDirectory=srcDrawingFiles[i].ToString().Substring(0,3);
+									strSourceDirectory=srcDrawingFiles[i].Substring(0,3);
 									baseCount=strSourceDirectory.Length;
 								}
 							}
@@ -99,11 +99,11 @@ namespace DOCXMigrator
 						// fileName becomes the name without its folder and, after the dot search
 						// below, without its last extension; strParentFolder
 						// receives the parent folder text.
-						int iLastIndex = srcDrawingFiles[i].ToString().LastIndexOf(Path.DirectorySeparatorChar);						
+						int iLastIndex = srcDrawingFiles[i].LastIndexOf(Path.DirectorySeparatorChar);						
 						if(iLastIndex!=-1)
 						{
-							fileName=srcDrawingFiles[i].ToString().Substring(iLastIndex+1);																					
-							strParentFolder=srcDrawingFiles[i].ToString().Substring(0,iLastIndex);
+							fileName=srcDrawingFiles[i].Substring(iLastIndex+1);																					
+							strParentFolder=srcDrawingFiles[i].Substring(0,iLastIndex);
 							string parentName=strParentFolder;
 							// Parent text over 40 characters keeps only its last 40, prefixed with
 							// Strings.code02; for a 55-character parent the first 15 characters
@@ -116,9 +116,9 @@ namespace DOCXMigrator
 							}
 							strParentFolder=parentName;
 							
-							iLastIndex=fileName.ToString().LastIndexOf('.');						
+							iLastIndex=fileName.LastIndexOf('.');						
 							if(iLastIndex!=-1)
-								fileName=fileName.ToString().Substring(0,iLastIndex);
+								fileName=fileName.Substring(0,iLastIndex);
 						}
 						string destDir=String.Empty;
 						string baseDir=String.Empty;
@@ -126,17 +126,17 @@ namespace DOCXMigrator
 						// separator and the last segment of the source base, so a base of
 						// C:\Data\In ends the root in In. A base without a separator uses the
 						// output folder itself. Errors creating the root are ignored.
-						iLastIndex = strSourceDirectory.ToString().LastIndexOf(Path.DirectorySeparatorChar);
+						iLastIndex = strSourceDirectory.LastIndexOf(Path.DirectorySeparatorChar);
 						if(iLastIndex!=-1)
 						{
-							baseDir=strSourceDirectory.ToString().Substring(iLastIndex+1);	
+							baseDir=strSourceDirectory.Substring(iLastIndex+1);	
 							destDir=baseDir;
 							try
 							{
 								destDir=tb_Dest.Text+Helper.FormatStr(Strings.pipe)+destDir;
 								if(!Directory.Exists(destDir))
 								{			
-									DirectoryInfo createDest = Directory.CreateDirectory(destDir);
+									Directory.CreateDirectory(destDir);
 								}
 							}
 							catch
@@ -154,8 +154,8 @@ namespace DOCXMigrator
 						// loop then appends A and B to destDir, creating each missing level, and
 						// stops at x.vsd, which has no separator. A path shorter than baseCount+1
 						// characters throws here and is skipped.
-						srcPath=srcDrawingFiles[i].ToString().Substring(baseCount+1);
-						iLastIndex = strSourceDirectory.ToString().LastIndexOf(Path.DirectorySeparatorChar);
+						srcPath=srcDrawingFiles[i].Substring(baseCount+1);
+						iLastIndex = strSourceDirectory.LastIndexOf(Path.DirectorySeparatorChar);
 						if(iLastIndex!=-1)
 						{
 							
@@ -168,7 +168,7 @@ namespace DOCXMigrator
 									if(!Directory.Exists(destDir+Helper.FormatStr(Strings.pipe)+destCDir))
 									{			
 										destDir=destDir+Helper.FormatStr(Strings.pipe)+destCDir;
-										DirectoryInfo createDest = Directory.CreateDirectory(destDir);
+										Directory.CreateDirectory(destDir);
 									}
 									else
 										destDir=destDir+Helper.FormatStr(Strings.pipe)+destCDir;																
@@ -186,10 +186,10 @@ namespace DOCXMigrator
 						// increment it, and a folder change resets it to 1. A path without a
 						// separator uses the loop index instead.
 						string currDir=String.Empty;										
-						int currIndex = srcDrawingFiles[i].ToString().LastIndexOf(Path.DirectorySeparatorChar);	
+						int currIndex = srcDrawingFiles[i].LastIndexOf(Path.DirectorySeparatorChar);	
 						if(currIndex!=-1)
 						{							
-							currDir=srcDrawingFiles[i].ToString().Substring(0,currIndex);
+							currDir=srcDrawingFiles[i].Substring(0,currIndex);
 							if(currDir==prevDir || prevDir.Length==0)
 								iFolderFileCount=iFolderFileCount+1;
 							else
@@ -202,7 +202,7 @@ namespace DOCXMigrator
 						// Hands the counter, the mode in iOutputFormat, the
 						// mirrored destination folder and the full source path to
 						// ConvertFile.
-						ConvertFile(iFolderFileCount,iOutputFormat,destDir,srcDrawingFiles[i].ToString(), "");
+						ConvertFile(iFolderFileCount,iOutputFormat,destDir,srcDrawingFiles[i], "");
 					}		
 					catch(Exception ex)
 					{
@@ -230,7 +230,7 @@ namespace DOCXMigrator
 				Msg=Msg+Strings.code05+tb_Dest.Text.Trim() ;
 				string strDestDirLoc=tb_Dest.Text;
 				DisplayWindows();
-				DialogResult dr=TopMostMessageBox.Show(Msg, strCaption);
+				TopMostMessageBox.Show(Msg, strCaption);
 				if(cf69a273b9202c784fc43149a158f16d4)
 				{
 					Msg=Strings.code06;
@@ -246,7 +246,7 @@ namespace DOCXMigrator
 			}
 			catch(Exception ex)
 			{
-				DialogResult dr=MessageBox.Show(ex.Message);
+				MessageBox.Show(ex.Message);
 			}
 		}
 
@@ -300,7 +300,7 @@ namespace DOCXMigrator
 				
 							messageButtons=MessageBoxButtons.OK;
 
-							DialogResult dResult=MessageBox.Show(confirmMessage.ToString(),strCaption,
+							MessageBox.Show(confirmMessage,strCaption,
 								messageButtons,MessageBoxIcon.Exclamation);		
 
 							if(conversionThread!=null)
@@ -322,7 +322,7 @@ namespace DOCXMigrator
 				messageButtons=MessageBoxButtons.YesNo;
 
 			
-				DialogResult dResult1=MessageBox.Show(confirmMessage.ToString(),strCaption,
+				DialogResult dResult1=MessageBox.Show(confirmMessage,strCaption,
 					messageButtons,MessageBoxIcon.Question);		
 
 				if(dResult1==DialogResult.Yes)
@@ -347,7 +347,7 @@ namespace DOCXMigrator
 				// btn_SelectDestinationPath.
 				if(chkusesamepath.Checked)
 				{	
-					int index=strSourceDirectory.ToString().LastIndexOf(Path.DirectorySeparatorChar);
+					int index=strSourceDirectory.LastIndexOf(Path.DirectorySeparatorChar);
 					if(index!=-1)
 					{
 						tb_Dest.Text=strSourceDirectory.Substring(0,index);
@@ -415,10 +415,10 @@ namespace DOCXMigrator
 					if (size>0)
 					{	
 						int index;
-						index=fileNames[0].ToString().LastIndexOf(Path.DirectorySeparatorChar);						
+						index=fileNames[0].LastIndexOf(Path.DirectorySeparatorChar);						
 						if(index!=-1)
 						{
-							string path=fileNames[0].ToString().Substring(0,index);								
+							string path=fileNames[0].Substring(0,index);								
 							tb_Source.Text=path;
 						}
 					}					
@@ -506,17 +506,15 @@ namespace DOCXMigrator
                               fileName.ToLower().EndsWith(Strings.thirteen))
                     {
                         string destFName = string.Empty;
-                        int index = fileName.ToString().LastIndexOf(Path.DirectorySeparatorChar);
+                        int index = fileName.LastIndexOf(Path.DirectorySeparatorChar);
                         if (index != -1)
                         {
-                            destFName = fileName.ToString().Substring(index + 1);
+                            destFName = fileName.Substring(index + 1);
                         }
 
 
                         // Invoke blocks until AddNode has added the file node on the UI thread.
-                        object objNewInvoke = treeView.Invoke(new Add(AddNode), new object[] { treeNodes, destFName, 23, 23 });
-
-                        TreeNode trCurrent = addedNode;
+                        treeView.Invoke(new Add(AddNode), new object[] { treeNodes, destFName, 23, 23 });
                     }
                 }
                 fileName = string.Empty;
@@ -530,10 +528,10 @@ namespace DOCXMigrator
                     fileName = strDestinationDirs[i];
 
                     string destFName = string.Empty;
-                    int index = fileName.ToString().LastIndexOf(Path.DirectorySeparatorChar);
+                    int index = fileName.LastIndexOf(Path.DirectorySeparatorChar);
                     if (index != -1)
                     {
-                        destFName = fileName.ToString().Substring(index + 1);
+                        destFName = fileName.Substring(index + 1);
                     }
                     try
                     {
@@ -571,7 +569,7 @@ namespace DOCXMigrator
                             }
                             if (bHasDrawing)
                             {
-                                object objNewInvoke = treeView.Invoke(new Add(AddNode), new object[] { treeNodes, destFName, 2, 2 });
+                                treeView.Invoke(new Add(AddNode), new object[] { treeNodes, destFName, 2, 2 });
                                 TreeNode trCurrent = addedNode;
                                 ReadFolderStructure(fileName, trCurrent);
                             }
@@ -603,10 +601,10 @@ namespace DOCXMigrator
                 // strSourceDirectory.
                 if (!isFileMode)
                 {
-                    object objInvoke = treeView.Invoke(new Add(AddNode), new object[] { null, Environment.MachineName, 0, 0 });                                   
+                    treeView.Invoke(new Add(AddNode), new object[] { null, Environment.MachineName, 0, 0 });                                   
                     
                     TreeNode currNode = addedNode;
-                    object objNewInvoke = treeView.Invoke(new Add(AddNode), new object[] { currNode, strSourceDirectory, 2, 2 });                    
+                    treeView.Invoke(new Add(AddNode), new object[] { currNode, strSourceDirectory, 2, 2 });                    
                     
                     currNode = addedNode;
 
@@ -624,18 +622,16 @@ namespace DOCXMigrator
                     System.Int32 size = fileNames.GetLength(0);					
                     if (size>0)
                     {	
-                        string strTmpFname=string.Empty ;
                         int index;
-                        index=fileNames[0].ToString().LastIndexOf(Path.DirectorySeparatorChar);						
+                        index=fileNames[0].LastIndexOf(Path.DirectorySeparatorChar);						
                         
                         if(index!=-1)
                         {
-                            strTmpFname=fileNames[0].ToString().Substring(0,index+1);
-                            strSourceDirectory=fileNames[0].ToString().Substring(0,index);
-                            object objInvoke = treeView.Invoke(new Add(AddNode), new object[] { null, Environment.MachineName, 0, 0 });
+                            strSourceDirectory=fileNames[0].Substring(0,index);
+                            treeView.Invoke(new Add(AddNode), new object[] { null, Environment.MachineName, 0, 0 });
 
                             TreeNode currNode = addedNode;
-                            object objNewInvoke = treeView.Invoke(new Add(AddNode), new object[] { currNode, strSourceDirectory, 2, 2 });
+                            treeView.Invoke(new Add(AddNode), new object[] { currNode, strSourceDirectory, 2, 2 });
 
                             currNode = addedNode;
                             
@@ -645,10 +641,10 @@ namespace DOCXMigrator
 
                                 string destFName=string.Empty;								
 
-                                index = fileName.ToString().LastIndexOf(Path.DirectorySeparatorChar);									
+                                index = fileName.LastIndexOf(Path.DirectorySeparatorChar);									
                                 if(index!=-1)
                                 {								
-                                    destFName = fileName.ToString().Substring(index+1);
+                                    destFName = fileName.Substring(index+1);
                                 }
                                 // A name longer than five characters whose last five equal
                                 // Strings.mailmsg has that ending removed. A name of exactly five
@@ -659,7 +655,7 @@ namespace DOCXMigrator
                                     if(destFileExtn==Strings.mailmsg)
                                         destFName=destFName.Substring(0,destFName.Length-5);
                                 }		
-                                object objNewInvoke1 = treeView.Invoke(new Add(AddNode), new object[] { currNode, destFName, 23, 23 });    
+                                treeView.Invoke(new Add(AddNode), new object[] { currNode, destFName, 23, 23 });    
 
                                 
                             }						
@@ -697,17 +693,17 @@ namespace DOCXMigrator
 					treeView.Sort();
 					if(treeView.Nodes.Count>0)
 					{
-						strTreeRootPath=(treeView.Nodes[0].FullPath);						
+						strTreeRootPath=treeView.Nodes[0].FullPath;						
 						treeView.ExpandAll(); 
 						treeView.SelectedNode=treeView.Nodes[0];
-						bool boolVal=treeView.Focus(); 
+						treeView.Focus(); 
 					}		
 					else
 					{
-						strTreeRootPath=(strSourceDirectory);														
+						strTreeRootPath=strSourceDirectory;														
 						treeView.ExpandAll(); 
 						
-						bool boolVal=treeView.Focus(); 
+						treeView.Focus(); 
 					}
 					
 				}
@@ -762,7 +758,7 @@ namespace DOCXMigrator
 		/// </summary>
 		private void AddStructure()
 		{
-			int nodeIndex = treeView.Nodes.Add(desktopNode);
+			treeView.Nodes.Add(desktopNode);
 			treeView.Nodes[0].Expand();
 
 			treeView.Nodes[0].Nodes[0].Expand();

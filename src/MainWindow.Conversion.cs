@@ -49,13 +49,13 @@ namespace DOCXMigrator
                 {
                     // The substring starts one past the separator. For C:\in\plan.v1.vsdx this
                     // step yields plan.v1.vsdx.
-                    strFileName = strTreePath.ToString().Substring(iLastIndex + 1);
-                    iLastIndex = strFileName.ToString().LastIndexOf('.');
+                    strFileName = strTreePath.Substring(iLastIndex + 1);
+                    iLastIndex = strFileName.LastIndexOf('.');
                     // A name without a dot skips the cut and is kept whole, so C:\in\plan gives
                     // plan.
                     if (iLastIndex != -1)
                     {
-                        strFileName = strFileName.ToString().Substring(0, iLastIndex);
+                        strFileName = strFileName.Substring(0, iLastIndex);
                     }
                 }
                 // Runs before any format branch, so it is called even when iSavingType matches no
@@ -83,10 +83,9 @@ namespace DOCXMigrator
                         {
                             try
                             {
-                                Aspose.Diagram.Shape shape1 = diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape2 = diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape3 = diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
-#pragma warning restore 168
+                                diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
                             }
                             catch
                             {
@@ -125,10 +124,9 @@ namespace DOCXMigrator
                         {
                             try
                             {
-                                Aspose.Diagram.Shape shape1 = diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape2 = diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape3 = diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
-#pragma warning restore 168
+                                diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
                             }
                             catch
                             {
@@ -148,7 +146,7 @@ namespace DOCXMigrator
                     // intermediate PDF is still closed and deleted.
                     if (pdfFocus.PageCount > 0)
                     {
-                        int result = pdfFocus.ToWord(strWordPath);
+                        pdfFocus.ToWord(strWordPath);
                     }
                     // Closing comes before the delete so that PdfFocus has finished with the file
                     // when removal is attempted.
@@ -175,10 +173,9 @@ namespace DOCXMigrator
                         {
                             try
                             {
-                                Aspose.Diagram.Shape shape1 = diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape2 = diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape3 = diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
-#pragma warning restore 168
+                                diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
                             }
                             catch
                             {
@@ -195,7 +192,7 @@ namespace DOCXMigrator
                     // A zero-page PDF again skips conversion, leaving no .rtf output.
                     if (pdfFocus.PageCount > 0)
                     {
-                        int result = pdfFocus.ToWord(strWordPath);
+                        pdfFocus.ToWord(strWordPath);
                     }
                     pdfFocus.ClosePdf();
                     // The temporary PDF is removed after ClosePdf. A failed delete is swallowed
@@ -223,9 +220,8 @@ namespace DOCXMigrator
                             try
                             {
                                 diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape2 = diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape3 = diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
-#pragma warning restore 168
+                                diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
                             }
                             catch
                             {
@@ -237,8 +233,7 @@ namespace DOCXMigrator
                 }
                 else if (iSavingType == 4) // VSD
                 {
-                    // One file holds every page. The path built here is rebuilt with the same
-                    // value just before saving.
+                    // One file holds every page.
                     string strVsdPath = folderPath + "\\" + strFileName + ".vsd";
                     Aspose.Diagram.Diagram diagram = new Aspose.Diagram.Diagram(strTreePath);
                     // Same per-page stamping; a page whose AddText throws is left without the
@@ -249,17 +244,15 @@ namespace DOCXMigrator
                         {
                             try
                             {
-                                Aspose.Diagram.Shape shape1 = diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape2 = diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape3 = diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
-#pragma warning restore 168
+                                diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
                             }
                             catch
                             {
                             }
                         }
                     }
-                    strVsdPath = folderPath + "\\" + strFileName + ".vsd";
                     // Written to the .vsd path in the binary Vsd format that the name promises.
                     diagram.Save(strVsdPath, Aspose.Diagram.SaveFileFormat.Vsd);
 
@@ -278,10 +271,9 @@ namespace DOCXMigrator
                         {
                             try
                             {
-                                Aspose.Diagram.Shape shape1 = diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape2 = diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape3 = diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
-#pragma warning restore 168
+                                diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
                             }
                             catch
                             {
@@ -304,11 +296,9 @@ namespace DOCXMigrator
                         {
                             try
                             {
-                                Aspose.Diagram.Shape shape1 = diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
-#pragma warning disable 168
-                                Aspose.Diagram.Shape shape2 = diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape3 = diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
-#pragma warning restore 168
+                                diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
                             }
                             catch
                             {
@@ -357,10 +347,9 @@ namespace DOCXMigrator
                         {
                             try
                             {
-                                Aspose.Diagram.Shape shape1 = diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape2 = diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape3 = diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
-#pragma warning restore 168
+                                diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
                             }
                             catch
                             {
@@ -402,10 +391,9 @@ namespace DOCXMigrator
                         {
                             try
                             {
-                                Aspose.Diagram.Shape shape1 = diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape2 = diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape3 = diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
-#pragma warning restore 168
+                                diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
                             }
                             catch
                             {
@@ -449,10 +437,9 @@ namespace DOCXMigrator
                         {
                             try
                             {
-                                Aspose.Diagram.Shape shape1 = diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape2 = diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape3 = diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
-#pragma warning restore 168
+                                diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
                             }
                             catch
                             {
@@ -495,10 +482,9 @@ namespace DOCXMigrator
                         {
                             try
                             {
-                                Aspose.Diagram.Shape shape1 = diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape2 = diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape3 = diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
-#pragma warning restore 168
+                                diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
                             }
                             catch
                             {
@@ -520,10 +506,9 @@ namespace DOCXMigrator
                         {
                             try
                             {
-                                Aspose.Diagram.Shape shape1 = diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape2 = diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape3 = diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
-#pragma warning restore 168
+                                diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
                             }
                             catch
                             {
@@ -545,10 +530,9 @@ namespace DOCXMigrator
                         {
                             try
                             {
-                                Aspose.Diagram.Shape shape1 = diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape2 = diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape3 = diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
-#pragma warning restore 168
+                                diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
                             }
                             catch
                             {
@@ -568,10 +552,9 @@ namespace DOCXMigrator
                         {
                             try
                             {
-                                Aspose.Diagram.Shape shape1 = diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape2 = diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape3 = diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
-#pragma warning restore 168
+                                diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
                             }
                             catch
                             {
@@ -593,11 +576,9 @@ namespace DOCXMigrator
                         {
                             try
                             {
-                                Aspose.Diagram.Shape shape1 = diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
-#pragma warning disable 168
-                                Aspose.Diagram.Shape shape2 = diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape3 = diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
-#pragma warning restore 168
+                                diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
                             }
                             catch
                             {
@@ -619,10 +600,9 @@ namespace DOCXMigrator
                         {
                             try
                             {
-                                Aspose.Diagram.Shape shape1 = diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape2 = diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape3 = diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
-#pragma warning restore 168
+                                diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
                             }
                             catch
                             {
@@ -643,10 +623,9 @@ namespace DOCXMigrator
                         {
                             try
                             {
-                                Aspose.Diagram.Shape shape1 = diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape2 = diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape3 = diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
-#pragma warning restore 168
+                                diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
                             }
                             catch
                             {
@@ -669,10 +648,9 @@ namespace DOCXMigrator
                         {
                             try
                             {
-                                Aspose.Diagram.Shape shape1 = diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape2 = diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape3 = diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
-#pragma warning restore 168
+                                diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
                             }
                             catch
                             {
@@ -692,10 +670,9 @@ namespace DOCXMigrator
                         {
                             try
                             {
-                                Aspose.Diagram.Shape shape1 = diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape2 = diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape3 = diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
-#pragma warning restore 168
+                                diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
                             }
                             catch
                             {
@@ -716,10 +693,9 @@ namespace DOCXMigrator
                         {
                             try
                             {
-                                Aspose.Diagram.Shape shape1 = diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape2 = diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape3 = diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
-#pragma warning restore 168
+                                diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
                             }
                             catch
                             {
@@ -741,10 +717,9 @@ namespace DOCXMigrator
                         {
                             try
                             {
-                                Aspose.Diagram.Shape shape1 = diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape2 = diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape3 = diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
-#pragma warning restore 168
+                                diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
                             }
                             catch
                             {
@@ -767,9 +742,9 @@ namespace DOCXMigrator
                         {
                             try
                             {
-                                Aspose.Diagram.Shape shape1 = diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape2 = diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
-                                Aspose.Diagram.Shape shape3 = diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
+                                diagram.Pages[page].AddText(6.25, 6.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(4.25, 4.5, 2, 2, strFreeSpireCode);
+                                diagram.Pages[page].AddText(1, 1, 1, 1, strFreeSpireCode);
                             }
                             catch
                             {
@@ -779,7 +754,7 @@ namespace DOCXMigrator
                     diagram.Save(strFilePath, Aspose.Diagram.SaveFileFormat.Xps);
                 }
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 if (strKeptFiles != null)
                 {

@@ -452,7 +452,7 @@ namespace DOCXMigrator
 
         private void btnCancel_Click(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process p = Process.Start(new ProcessStartInfo("https://source.example/converter-wizard"));
+            Process.Start(new ProcessStartInfo("https://source.example/converter-wizard"));
         }
         private void btnLicense_Click(object sender, LinkLabelLinkClickedEventArgs e) {
             Process.Start(new ProcessStartInfo("https://tools.example/converter/"));
@@ -483,9 +483,9 @@ namespace DOCXMigrator
             // destination cannot be edited.
             if (chkusesamepath.Checked == true)
             {
-                // Calling ToString on a null strSourceDirectory throws a NullReferenceException.
-                // That happens here if no source has been chosen yet.
-                int lastIndex = strSourceDirectory.ToString().LastIndexOf(Path.DirectorySeparatorChar);
+                // A null strSourceDirectory throws a NullReferenceException here. That happens if
+                // no source has been chosen yet.
+                int lastIndex = strSourceDirectory.LastIndexOf(Path.DirectorySeparatorChar);
                 if (lastIndex != -1)
                 {
                     tb_Dest.Text = strSourceDirectory.Substring(0, lastIndex);
@@ -501,15 +501,14 @@ namespace DOCXMigrator
                 string dirName = "";
                 string sFileName = "";
 
-                DateTime currentDateTime = new DateTime();
-                currentDateTime = DateTime.Now;
+                DateTime currentDateTime = DateTime.Now;
                 // The format gives day, month, four-digit year, then hours, minutes and seconds on
                 // a 24-hour clock. It always yields 14 digits with no separators, so the result is
                 // safe to use as a folder name and sorts within a day by time.
                 dirName = currentDateTime.ToString("ddMMyyyyHHmmss");
 
 
-                sFileName = Environment.GetFolderPath(Environment.SpecialFolder.Desktop); ;
+                sFileName = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                 sFileName = sFileName + @"\" + dirName;
                 
 
@@ -555,7 +554,7 @@ namespace DOCXMigrator
                 {
                     LogDelegate d = new LogDelegate(FnVisRedraw);
                     object[] o = { _progressBarValue };
-                    object o1 = this.Invoke(d, o);
+                    this.Invoke(d, o);
                 }
 
             }
@@ -572,7 +571,7 @@ namespace DOCXMigrator
                 {
                     LogDelegate d = new LogDelegate(FnVisRedraw);
                     object[] o = { _progressBarValue };
-                    object o1 = this.Invoke(d, o);
+                    this.Invoke(d, o);
                 }
                 else if (_progressBarValue == -1)
                 {
@@ -659,7 +658,7 @@ namespace DOCXMigrator
                 {
                     LogDelegate d = new LogDelegate(FnProgressBarUpdate);
                     object[] o = { _progressBarValue };
-                    object o1 = this.Invoke(d, o);
+                    this.Invoke(d, o);
                 }
 
             }
@@ -672,7 +671,7 @@ namespace DOCXMigrator
                 {
                     LogDelegate d = new LogDelegate(FnProgressBarUpdate);
                     object[] o = { _progressBarValue };
-                    object o1 = this.Invoke(d, o);
+                    this.Invoke(d, o);
                 }
                 else if (_progressBarValue == -1)
                 {
@@ -833,11 +832,10 @@ namespace DOCXMigrator
                     string dirName = "";
                     string sFileName = "";
 
-                    DateTime currentDateTime = new DateTime();
-                    currentDateTime = DateTime.Now;
+                    DateTime currentDateTime = DateTime.Now;
                     dirName = currentDateTime.ToString("ddMMyyyyHHmmss");
 
-                    sFileName = fbd_Dest.SelectedPath; ;
+                    sFileName = fbd_Dest.SelectedPath;
                     // The timestamped subfolder goes inside the chosen folder. For example,
                     // choosing C:\Out gives C:\Out followed by a backslash and the 14-digit
                     // timestamp.
@@ -846,7 +844,7 @@ namespace DOCXMigrator
                     // The folder is created right away, along with any missing parents, and an
                     // existing folder is not an error. A failure such as access denied is not
                     // caught here and leaves the handler.
-                    DirectoryInfo targetDirectory = Directory.CreateDirectory(sFileName);
+                    Directory.CreateDirectory(sFileName);
 
 
                     tb_Dest.Text = sFileName;
@@ -860,8 +858,7 @@ namespace DOCXMigrator
             }
             else
             {
-                DateTime currentDateTime = new DateTime();
-                currentDateTime = DateTime.Now;
+                DateTime currentDateTime = DateTime.Now;
                 string dirName = currentDateTime.ToString("ddMMyyyyHHmmss");
                 // The suggested file name is "EXPORT_FILE_PREFIX" followed by the 14-digit
                 // timestamp. The user can change it in the dialog before confirming.
