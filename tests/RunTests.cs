@@ -7,7 +7,7 @@ using Xunit;
 
 namespace DOCXMigrator.Tests
 {
-    /// <summary>Format, destination, Convert and Stop: jobs 6 to 10.</summary>
+    /// <summary>Format, destination, Convert and Stop.</summary>
     public class RunTests
     {
         private static readonly string Separator = Path.DirectorySeparatorChar.ToString();

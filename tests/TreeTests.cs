@@ -6,7 +6,7 @@ using Xunit;
 
 namespace DOCXMigrator.Tests
 {
-    /// <summary>Start, source picking and the check-box tree: jobs 1 to 5.</summary>
+    /// <summary>Start, source picking and the check-box tree.</summary>
     public class TreeTests
     {
         private static string Source()
